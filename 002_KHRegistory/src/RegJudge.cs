@@ -239,8 +239,8 @@ private void writeRegistory(string strgDate, string keyExt)
                 //mdb---------
                 var date = ReadKeyFromMdb();
                 // A key that matches the database copy is written to the registry, so later runs
-                // pass on the registry check alone.
-                if (!lisenceKey.Equals(date))
+                // pass on the registry check alone. An empty copy holds no key: nothing matches it.
+                if (string.IsNullOrEmpty(date) || !lisenceKey.Equals(date))
                 {
                     // Example: with a start date of 1 March and a term of 30, the program runs
                     // through 31 March and is refused from 1 April.
