@@ -20,6 +20,24 @@ namespace Tests
     {
         protected readonly string DataDirectory;
 
+        /// <summary>Exceptions of event handlers, which would otherwise open an exception dialog.</summary>
+        private static readonly List<Exception> handlerErrors = new List<Exception>();
+
+        static TestBase()
+        {
+            Application.ThreadException += (sender, e) => handlerErrors.Add(e.Exception);
+        }
+
+        protected static void ThrowHandlerErrors()
+        {
+            if (handlerErrors.Count > 0)
+            {
+                var errors = handlerErrors.ToArray();
+                handlerErrors.Clear();
+                throw new AggregateException(errors);
+            }
+        }
+
         protected TestBase()
         {
             var ja = new CultureInfo("ja-JP");
@@ -69,8 +87,21 @@ namespace Tests
             return Call(form, handler, form, EventArgs.Empty);
         }
 
+        protected static void Ok(Form dialog)
+        {
+            dialog.DialogResult = DialogResult.OK;
+        }
+
+        /// <summary>Types the path into a file dialog and presses its Save or Open button.</summary>
+        protected static void ChooseFile(Form dialog, string path)
+        {
+            var fileDialog = Get<FileDialog>(dialog, "owner");
+            Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
+            Get<Button>(fileDialog, "openSaveButton").PerformClick();
+        }
+
         /// <summary>
-        /// Runs the action and answers each modal dialog it opens: answer gets the dialog (null
+        /// Runs the action and answers each modal dialog it opens: answer gets the dialog (no
         /// answer presses OK). Returns the message or caption of each dialog, in order.
         /// </summary>
         protected static List<string> WithDialogs(Action action, Action<Form> answer = null)
@@ -91,19 +122,14 @@ namespace Tests
                         seen.Add(form);
                         var message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         texts.Add(message != null ? (string)message.GetValue(form) : form.Text);
-                        if (answer != null)
-                        {
-                            answer(form);
-                        }
-                        else
-                        {
-                            form.DialogResult = DialogResult.OK;
-                        }
+                        // Answered after this tick, so that a dialog the answer opens is answered too.
+                        form.BeginInvoke((Action)(() => (answer ?? Ok)(form)));
                     }
                 };
                 timer.Start();
                 action();
             }
+            ThrowHandlerErrors();
             return texts;
         }
     }

@@ -21,6 +21,7 @@ using メールのみ.DAOLayer;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 using 東彼コミュメールアプリ.Classes;
+using KHRegistory;
 using settingsSingleton = 波佐見弁利v2.DAOs.settingsSingleton;
 using userdicSingleton = 波佐見弁利v2.DAOs.userdicSingleton;
 
@@ -616,6 +617,19 @@ namespace メールのみ
 
         private void Form1_Load(object sender, System.EventArgs e)
         {
+            //ライセンス確認 OKか、期限内の試用の時だけ続ける
+            bool isDayError;
+            LisenceResultType lisenceResult = LisenceCheck(out isDayError);
+            if (lisenceResult == LisenceResultType.Cancel)
+            {
+                Environment.Exit(0);
+            }
+            if (lisenceResult == LisenceResultType.KeyMotMathch || (lisenceResult == LisenceResultType.Trial && isDayError))
+            {
+                MessageBox.Show(lisenceResult == LisenceResultType.KeyMotMathch ? "ライセンスキーが正しくありません。" : "試用期間が終了しました。");
+                Environment.Exit(0);
+            }
+
             //画面サイズを読み込み
             LoadSize();
 

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using KHRegistory;
 using メールのみ.UserClass;
 
 namespace メールのみ.Forms
@@ -349,7 +350,7 @@ namespace メールのみ.Forms
                 strSMTPPass = Crypt.EncryptString(tbxSMTPPass.Text, "ENCRYPTION_KEY_PLACEHOLDER");
             }
 
-            using (var C = new SYMEDOR.DAOs.DAOContext(valdarix.Classes.AccessConstring.conString))
+            using (var C = new SYMEDOR.DAOs.DAOContext(東彼コミュメールアプリ.Classes.AccessConstring.conString))
             {
                 C.OpenConnection();
                 DAOLayer.MyMailAccountDAO DAO = new DAOLayer.MyMailAccountDAO(C);
@@ -385,7 +386,7 @@ namespace メールのみ.Forms
 
             DAOLayer.MyMailAccountDAO.MyAccount s = new DAOLayer.MyMailAccountDAO.MyAccount();
 
-            using (var C = new SYMEDOR.DAOs.DAOContext(valdarix.Classes.AccessConstring.conString))
+            using (var C = new SYMEDOR.DAOs.DAOContext(東彼コミュメールアプリ.Classes.AccessConstring.conString))
             {
                 C.OpenConnection();
                 DAOLayer.MyMailAccountDAO DAO = new DAOLayer.MyMailAccountDAO(C);
