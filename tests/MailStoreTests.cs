@@ -290,5 +290,26 @@ namespace Tests
             Assert.Equal(top, email.Top);
             Assert.Equal(font, email.Font.Size);
         }
+
+        [Fact]
+        public void MenusOpenTheUserDictionaryAndTheContactPage()
+        {
+            string browser = Path.Combine(DataDirectory, "IEXPLORE.EXE");
+            File.WriteAllText(browser, "#!/bin/sh\necho \"$@\" > \"$0.args\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", DataDirectory + ":" + Environment.GetEnvironmentVariable("PATH"));
+            Start();
+            var menus = Main.Menu.MenuItems;
+            menus[3].MenuItems[0].PerformClick();
+            Assert.True(Main.frmUserDic_.Visible);
+
+            menus[4].MenuItems[0].PerformClick();
+            Assert.False(menus[4].MenuItems[0].Checked);
+            for (int i = 0; i < 50 && !File.Exists(browser + ".args"); i++)
+            {
+                System.Threading.Thread.Sleep(100);
+            }
+            Assert.Equal("http://support.example/question", File.ReadAllText(browser + ".args").Trim());
+        }
     }
 }

@@ -108,14 +108,13 @@ namespace Tests
         {
             var seen = new List<Form>();
             var texts = new List<string>();
-            var before = Application.OpenForms.Cast<Form>().ToList();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
                     foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        if (!form.Modal || seen.Contains(form) || before.Contains(form))
+                        if (!form.Modal || seen.Contains(form))
                         {
                             continue;
                         }
@@ -123,7 +122,18 @@ namespace Tests
                         var message = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                         texts.Add(message != null ? (string)message.GetValue(form) : form.Text);
                         // Answered after this tick, so that a dialog the answer opens is answered too.
-                        form.BeginInvoke((Action)(() => (answer ?? Ok)(form)));
+                        form.BeginInvoke((Action)(() =>
+                        {
+                            try
+                            {
+                                (answer ?? Ok)(form);
+                            }
+                            catch (Exception error)
+                            {
+                                handlerErrors.Add(error);
+                                form.DialogResult = DialogResult.Cancel;
+                            }
+                        }));
                     }
                 };
                 timer.Start();
