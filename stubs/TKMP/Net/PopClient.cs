@@ -15,10 +15,10 @@ namespace TKMP.Net
     {
     }
 
-    /// <summary>Logs in with the USER and PASS commands.</summary>
-    public class BasicPopLogon : IPopLogon
+    /// <summary>A user name and password to log in with.</summary>
+    public abstract class Logon
     {
-        public BasicPopLogon(string userId, string password)
+        protected Logon(string userId, string password)
         {
             UserId = userId;
             Password = password;
@@ -27,6 +27,14 @@ namespace TKMP.Net
         internal string UserId { get; }
 
         internal string Password { get; }
+    }
+
+    /// <summary>Logs in with the USER and PASS commands.</summary>
+    public class BasicPopLogon : Logon, IPopLogon
+    {
+        public BasicPopLogon(string userId, string password) : base(userId, password)
+        {
+        }
     }
 
     /// <summary>

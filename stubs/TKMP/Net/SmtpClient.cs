@@ -16,17 +16,11 @@ namespace TKMP.Net
     }
 
     /// <summary>SMTP AUTH with the CRAM-MD5 mechanism only.</summary>
-    public class AuthCramMd5 : ISmtpLogon
+    public class AuthCramMd5 : Logon, ISmtpLogon
     {
-        public AuthCramMd5(string userId, string password)
+        public AuthCramMd5(string userId, string password) : base(userId, password)
         {
-            UserId = userId;
-            Password = password;
         }
-
-        internal string UserId { get; }
-
-        internal string Password { get; }
     }
 
     /// <summary>
