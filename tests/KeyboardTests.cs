@@ -41,7 +41,10 @@ namespace Tests
 
         public void Dispose()
         {
-            server.Kill();
+            if (!server.HasExited)
+            {
+                server.Kill();
+            }
         }
     }
 
