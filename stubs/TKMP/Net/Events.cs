@@ -26,25 +26,15 @@ namespace TKMP.Net
     /// <summary>Download progress of a message.</summary>
     public class DataReceiveArgs : EventArgs
     {
-        internal DataReceiveArgs(int readLength)
-        {
-            ReadLength = readLength;
-        }
-
-        public int ReadLength { get; }
+        public int ReadLength { get; private set; }
     }
 
     /// <summary>The check of a server certificate; setting Cancel refuses the certificate.</summary>
     public class CertificateValidationArgs : EventArgs
     {
-        internal CertificateValidationArgs(SslPolicyErrors sslPolicyErrors)
-        {
-            SslPolicyErrors = sslPolicyErrors;
-        }
-
         public bool Cancel { get; set; }
 
-        public SslPolicyErrors SslPolicyErrors { get; }
+        public SslPolicyErrors SslPolicyErrors { get; private set; }
     }
 
     /// <summary>
