@@ -92,7 +92,12 @@ namespace Tests
 
         private static void XKey(string action)
         {
-            Process.Start(new ProcessStartInfo("xdotool", action + " Control_L") { UseShellExecute = false }).WaitForExit();
+            Xdotool(action + " Control_L");
+        }
+
+        private static void Xdotool(string arguments)
+        {
+            Process.Start(new ProcessStartInfo("xdotool", arguments) { UseShellExecute = false }).WaitForExit();
         }
 
         [Fact]
@@ -224,6 +229,27 @@ namespace Tests
             Type(keyboard, "う");
             Call(keyboard, "btnSpace_Click", keyboard, EventArgs.Empty);
             Assert.Equal("", Box(keyboard, "tbxCandidate").Text);
+        }
+
+        [Fact]
+        public void EnterArrowAndBackspaceKeysGoToTheTextBox()
+        {
+            Start();
+            Main.frmSendMail_.Show();
+            var body = Box(Main.frmSendMail_, "tbxContent");
+            ClickOn(body);
+            var keyboard = KeyboardOf(Main.frmSendMail_);
+            // SendKeys types into the form that has the X input focus; with no window manager
+            // here, the mail form is given it as a desktop would on a click.
+            Xdotool("windowfocus --sync " + Main.frmSendMail_.Handle);
+            Application.DoEvents();
+            body.Text = "ab";
+            body.SelectionStart = 2;
+            Click(keyboard, "btnLeft_Click");
+            Click(keyboard, "btnEnter_Click");
+            Assert.Equal(new[] { "a", "b" }, body.Lines);
+            Click(keyboard, "btn1MojiDelete_Click");
+            Assert.Equal("ab", body.Text);
         }
 
         [Fact]
