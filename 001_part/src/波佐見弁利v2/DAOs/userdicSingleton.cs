@@ -111,7 +111,7 @@ namespace 波佐見弁利v2.DAOs
         /// </summary>
         public static void syncMdbwithFiles()
         {
-            var entries = selectAll().Rows.Cast<DataRow>().Select(row => row["読み"] + "\t" + row["単語"]).ToList();
+            var entries = entryLines();
             foreach (string line in File.ReadAllLines(DictionaryFile, Encoding.UTF8))
             {
                 string[] pair = line.Split('\t');
@@ -126,7 +126,13 @@ namespace 波佐見弁利v2.DAOs
 
         private static void writeFile()
         {
-            File.WriteAllLines(DictionaryFile, selectAll().Rows.Cast<DataRow>().Select(row => row["読み"] + "\t" + row["単語"]), Encoding.UTF8);
+            File.WriteAllLines(DictionaryFile, entryLines(), Encoding.UTF8);
+        }
+
+        /// <summary>The table's entries as lines of the file, in the table's order.</summary>
+        private static List<string> entryLines()
+        {
+            return selectAll().Rows.Cast<DataRow>().Select(row => row["読み"] + "\t" + row["単語"]).ToList();
         }
 
         public static string[] getTranslatedWords(string reading)
