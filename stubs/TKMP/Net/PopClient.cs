@@ -1,5 +1,5 @@
 // Stand-in for the TKMP mail library that hands the work to MailKit/MimeKit: the POP3 side of
-// TKMP.Net (logon, session, one message on the server), done by MailKit's Pop3Client.
+// TKMP.Net (logon, session and its end, one message on the server), done by MailKit's Pop3Client.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -27,6 +27,31 @@ namespace TKMP.Net
         internal string UserId { get; }
 
         internal string Password { get; }
+    }
+
+    /// <summary>The end of a POP3 or SMTP session.</summary>
+    internal static class Session
+    {
+        /// <summary>Sends QUIT when the client is connected, then disposes it and clears the field.</summary>
+        internal static void End<T>(ref T client) where T : MailService
+        {
+            if (client == null)
+                return;
+            try
+            {
+                if (client.IsConnected)
+                    client.Disconnect(true);
+            }
+            catch (Exception)
+            {
+                // The connection is gone either way.
+            }
+            finally
+            {
+                client.Dispose();
+                client = null;
+            }
+        }
     }
 
     /// <summary>Logs in with the USER and PASS commands.</summary>
@@ -124,22 +149,7 @@ namespace TKMP.Net
         public void Close()
         {
             mailDatas = null;
-            if (client == null)
-                return;
-            try
-            {
-                if (client.IsConnected)
-                    client.Disconnect(true);
-            }
-            catch (Exception)
-            {
-                // The connection is gone either way.
-            }
-            finally
-            {
-                client.Dispose();
-                client = null;
-            }
+            Session.End(ref client);
         }
     }
 

@@ -93,22 +93,7 @@ namespace TKMP.Net
         /// <summary>Sends QUIT when connected and ends the session; harmless when there is none.</summary>
         public void Close()
         {
-            if (client == null)
-                return;
-            try
-            {
-                if (client.IsConnected)
-                    client.Disconnect(true);
-            }
-            catch (Exception)
-            {
-                // The connection is gone either way.
-            }
-            finally
-            {
-                client.Dispose();
-                client = null;
-            }
+            Session.End(ref client);
         }
     }
 }
