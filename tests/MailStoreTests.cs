@@ -242,6 +242,7 @@ namespace Tests
             Get<CheckBox>(Main, "chkAutoPOP3").Checked = true;
             Click(Main, "chkAutoPOP3_Click");
             Get<ComboBox>(Main, "cmbGettingMailNumber").SelectedIndex = 2;
+            Main.Left = 200;
             Click(Main, "btnGotoGmibako_Click");
             Main.frmTrash_.Top = 123;
             Main.frmTrash_.Left = 45;
@@ -257,6 +258,7 @@ namespace Tests
             Assert.Equal(EKeyMode.SHIFT, KeyState.ekeymode);
             Assert.True(Get<CheckBox>(Main, "chkAutoPOP3").Checked);
             Assert.Equal(2, Get<ComboBox>(Main, "cmbGettingMailNumber").SelectedIndex);
+            Assert.Equal(200, Main.Left);
             Click(Main, "btnGotoGmibako_Click");
             Assert.Equal(123, Main.frmTrash_.Top);
             Assert.Equal(45, Main.frmTrash_.Left);

@@ -515,6 +515,7 @@ namespace メールのみ
         private void SaveSize()
         {
             settingsSingleton.setValue("KeyFrmMailOnlyTop", this.Top);
+            settingsSingleton.setValue("KeyFrmMailOnlyLeft", this.Left);
 
             int num = 0;
             int.TryParse(tbxWheel.Text, out num);
