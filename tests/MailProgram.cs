@@ -93,6 +93,12 @@ namespace Tests
             return list.Items.Cast<ListViewItem>().Select(item => item.SubItems[2].Text).ToArray();
         }
 
+        /// <summary>Raises the control's own DoubleClick event, as a double-click on it does.</summary>
+        protected static void DoubleClick(Control control)
+        {
+            Call(control, "OnDoubleClick", EventArgs.Empty);
+        }
+
         protected static TextBox Box(Form form, string name)
         {
             return Get<TextBox>(form, name);

@@ -180,26 +180,68 @@ namespace Tests
         }
 
         [Fact]
+        public void RecipientIsPickedFromTheAddressBookAndTheMailWindowTakesInputAgain()
+        {
+            Start();
+            // 住所録 is used from the menu first: its window is then among the open forms.
+            Get<Button>(Main, "btnShowAddressBook").PerformClick();
+            var book = Main.frmAddress_;
+            Box(book, "tbxEmail").Text = "taro@example.com";
+            Box(book, "tbxName").Text = "太郎";
+            WithDialogs(() => Get<Button>(book, "btnAddMailAddress").PerformClick());
+            Get<Button>(book, "btnClose").PerformClick();
+            Assert.False(book.Visible);
+
+            foreach (Form form in new Form[] { Main.frmSendMail_, Main.frmReplyForm_ })
+            {
+                form.Show();
+                WithDialogs(() => Get<Button>(form, "btnChangeTo").PerformClick(), dialog =>
+                {
+                    Assert.True(dialog.Enabled);
+                    DoubleClick(Select(Get<ListView>(dialog, "listView1"), 0));
+                });
+                Assert.Equal("\"太郎\" <taro@example.com>", Box(form, "tbxTo").Text);
+                Assert.True(form.Enabled && Main.Enabled);
+
+                Box(form, "tbxTo").Text = "hanako@example.com";
+                WithDialogs(() => Get<Button>(form, "btnChangeTo").PerformClick(), dialog => Get<Button>(dialog, "btnClose").PerformClick());
+                Assert.Equal("hanako@example.com", Box(form, "tbxTo").Text);
+                Assert.True(form.Enabled && Main.Enabled);
+            }
+        }
+
+        [Fact]
         public void SendersAreSortedIntoTabsAndBack()
         {
             StoreMail("友達から", "本文", "友達 <friend@example.com>", day);
             StoreMail("先生から", "本文", "先生 <teacher@example.com>", day.AddDays(1));
             Start();
-
-            Select(List("受信メール"), 1);
-            WithDialogs(() => Click(Main, "lvMenuDealClick"), dialog =>
+            // 振り分け from the list's menu; every way out of the dialog gives the main window back.
+            Action<int, Action<Form>> deal = (index, answer) =>
             {
-                if (dialog is frmSelectTab) Click(dialog, "btnNewTab_Click");
-                else { Get<TextBox>(dialog, "tbxInput").Text = "知り合い"; Click(dialog, "btnOK_Click"); }
+                Select(List("受信メール"), index);
+                WithDialogs(() => List("受信メール").ContextMenu.MenuItems[0].PerformClick(), answer);
+                Assert.True(Main.Enabled);
+            };
+            // 振分先作成, then the given button of the name prompt.
+            Func<string, Action<Form>> newTab = button => dialog => Get<Button>(dialog, dialog is frmSelectTab ? "btnNewTab" : button).PerformClick();
+
+            deal(1, dialog => Get<Button>(dialog, "btnCancel").PerformClick());
+            deal(1, newTab("btnCancel"));
+            Assert.Empty(Table(AccessConstring.conString, "select * from tab").Rows);
+
+            deal(1, dialog =>
+            {
+                if (!(dialog is frmSelectTab)) Get<TextBox>(dialog, "tbxInput").Text = "知り合い";
+                newTab("btnOK")(dialog);
             });
             Assert.Equal(new[] { "友達から" }, Titles(List("知り合い")));
 
-            Select(List("受信メール"), 0);
-            WithDialogs(() => Click(Main, "lvMenuDealClick"), dialog =>
+            deal(0, dialog =>
             {
                 var tabs = Get<ListBox>(dialog, "listTabs");
                 tabs.SelectedItem = "知り合い";
-                Click(dialog, "listTabs_DoubleClick");
+                DoubleClick(tabs);
             });
             Assert.Equal(new[] { "先生から", "友達から" }, Titles(List("知り合い")));
             Assert.Empty(List("受信メール").Items);

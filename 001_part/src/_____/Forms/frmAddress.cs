@@ -367,16 +367,29 @@ namespace メールのみ.Forms
         }
 
         /// <summary>
+        /// frmAddress_VisibleChanged
+        /// </summary>
+        /// <param name="sender">Sender</param>
+        /// <param name="e">イベント引数</param>
+        private void frmAddress_VisibleChanged(object sender, System.EventArgs e)
+        {
+            // Mono's ShowDialog disables every open form, this one too once it has been shown
+            // from the menu; the dialog itself must take input.
+            this.Enabled = true;
+        }
+
+        /// <summary>
         /// frmAddress_FormClosing
         /// </summary>
         /// <param name="sender">Sender</param>
         /// <param name="e">イベント引数</param>
         private void frmAddress_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            // The close box only hides the window, so the same instance, its list and
-            // dialogRetAddressData stay available to the caller. The position and zoom are saved
-            // on every close.
-            e.Cancel = true;
+            // Shown as a dialog, the window closes and ShowDialog hands the callers back enabled;
+            // shown from the menu, the close box only hides it. Either way the same instance, its
+            // list and dialogRetAddressData stay available to the caller. The position and zoom
+            // are saved on every close.
+            e.Cancel = !this.Modal;
             this.SaveSize();
             this.Hide();
         }
@@ -397,10 +410,10 @@ namespace メールのみ.Forms
                     AddressDataItem adi = listView1.SelectedItems[0] as AddressDataItem;
                     if (adi != null)
                     {
-                        // The caller reads the picked address from here after the window hides. If
+                        // The caller reads the picked address from here after the window closes. If
                         // the user closes without picking, the previous value stays.
                         dialogRetAddressData = adi.Address;
-                        this.Hide();
+                        this.Close();
                         return;
                     }
                 }
@@ -448,9 +461,8 @@ namespace メールのみ.Forms
         /// <param name="e">イベント引数</param>
         private void btnClose_Click(object sender, System.EventArgs e)
         {
-            // Same steps as closing through the close box: save position and zoom, then hide.
-            this.SaveSize();
-            this.Hide();
+            // Closes as the close box does: FormClosing saves position and zoom.
+            this.Close();
         }
 
         /// <summary>
@@ -939,6 +951,7 @@ namespace メールのみ.Forms
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmAddress_FormClosing);
             this.Load += new System.EventHandler(this.frmAddress_Load);
             this.Resize += new System.EventHandler(this.frmAddress_Resize);
+            this.VisibleChanged += new System.EventHandler(this.frmAddress_VisibleChanged);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.pnlWheel.ResumeLayout(false);

@@ -167,6 +167,7 @@ namespace メールのみ.Forms
             this.listTabs.pWidth = 466;
             this.listTabs.Size = new System.Drawing.Size(466, 282);
             this.listTabs.TabIndex = 2;
+            this.listTabs.DoubleClick += new System.EventHandler(this.listTabs_DoubleClick);
             // 
             // frmSelectTab
             // 

@@ -183,7 +183,7 @@ namespace メールのみ.Forms
                 }
                 returnString = this.listTabs.SelectedItem.ToString();
 
-                this.Hide();
+                this.Close();
             }
         }
         /// <summary>
@@ -200,10 +200,10 @@ namespace メールのみ.Forms
         /// </summary>
         private void frmSelectTab_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close keeps this instance alive so it can be shown again. Load
-            // therefore runs only once, and the baseline sizes from InitOrgSize are captured only
-            // once.
-            e.Cancel = true;
+            // Shown as a dialog, the close ends ShowDialog, which hands the callers back enabled
+            // and keeps this instance for the next showing. Load therefore runs only once, and the
+            // baseline sizes from InitOrgSize are captured only once.
+            e.Cancel = !this.Modal;
             SaveSize();
 
             this.Hide();
@@ -218,7 +218,7 @@ namespace メールのみ.Forms
             InputForm frm2 = new InputForm("新規の振り分け先を入力してください。", "", frmmailonly_);
             frm2.ShowDialog();
             // An empty result means nothing was entered; nothing is written, but the list is
-            // refreshed and the dialog hidden either way.
+            // refreshed and the dialog closed either way.
             if (frm2.returnString != string.Empty)
             {
                 string newTabname = frm2.returnString;
@@ -241,13 +241,12 @@ namespace メールのみ.Forms
                 }
             }
             this.RefleshListTab();
-            this.Hide();
+            this.Close();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            SaveSize();
-            this.Hide();
+            this.Close();
         }
 
         private void LoadSize()
