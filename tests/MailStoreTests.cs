@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -189,8 +191,12 @@ namespace Tests
             Box(book, "tbxEmail").Text = "taro@example.com";
             Box(book, "tbxName").Text = "太郎";
             WithDialogs(() => Get<Button>(book, "btnAddMailAddress").PerformClick());
+            // Five wheel notches zoom to 150, which the close saves; each dialog comes up at it.
+            Call(Get<WheelButton>(book, "btnWheel"), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 5 * 120));
+            var zoomed = book.Size;
             Get<Button>(book, "btnClose").PerformClick();
             Assert.False(book.Visible);
+            var sizes = new List<Size>();
 
             foreach (Form form in new Form[] { Main.frmSendMail_, Main.frmReplyForm_ })
             {
@@ -198,16 +204,22 @@ namespace Tests
                 WithDialogs(() => Get<Button>(form, "btnChangeTo").PerformClick(), dialog =>
                 {
                     Assert.True(dialog.Enabled);
+                    sizes.Add(dialog.Size);
                     DoubleClick(Select(Get<ListView>(dialog, "listView1"), 0));
                 });
                 Assert.Equal("\"太郎\" <taro@example.com>", Box(form, "tbxTo").Text);
                 Assert.True(form.Enabled && Main.Enabled);
 
                 Box(form, "tbxTo").Text = "hanako@example.com";
-                WithDialogs(() => Get<Button>(form, "btnChangeTo").PerformClick(), dialog => Get<Button>(dialog, "btnClose").PerformClick());
+                WithDialogs(() => Get<Button>(form, "btnChangeTo").PerformClick(), dialog =>
+                {
+                    sizes.Add(dialog.Size);
+                    Get<Button>(dialog, "btnClose").PerformClick();
+                });
                 Assert.Equal("hanako@example.com", Box(form, "tbxTo").Text);
                 Assert.True(form.Enabled && Main.Enabled);
             }
+            Assert.Equal(new[] { zoomed, zoomed, zoomed, zoomed }, sizes);
         }
 
         [Fact]
@@ -217,16 +229,27 @@ namespace Tests
             StoreMail("先生から", "本文", "先生 <teacher@example.com>", day.AddDays(1));
             Start();
             // 振り分け from the list's menu; every way out of the dialog gives the main window back.
+            var sizes = new List<Size>();
             Action<int, Action<Form>> deal = (index, answer) =>
             {
                 Select(List("受信メール"), index);
-                WithDialogs(() => List("受信メール").ContextMenu.MenuItems[0].PerformClick(), answer);
+                WithDialogs(() => List("受信メール").ContextMenu.MenuItems[0].PerformClick(), dialog =>
+                {
+                    if (dialog is frmSelectTab) sizes.Add(dialog.Size);
+                    answer(dialog);
+                });
                 Assert.True(Main.Enabled);
             };
             // 振分先作成, then the given button of the name prompt.
             Func<string, Action<Form>> newTab = button => dialog => Get<Button>(dialog, dialog is frmSelectTab ? "btnNewTab" : button).PerformClick();
 
-            deal(1, dialog => Get<Button>(dialog, "btnCancel").PerformClick());
+            // Five wheel notches zoom to 150, which the close saves; each later showing keeps it.
+            deal(1, dialog =>
+            {
+                Call(Get<WheelButton>(dialog, "btnWheel"), "OnMouseWheel", new MouseEventArgs(MouseButtons.None, 0, 0, 0, 5 * 120));
+                sizes.Add(dialog.Size);
+                Get<Button>(dialog, "btnCancel").PerformClick();
+            });
             deal(1, newTab("btnCancel"));
             Assert.Empty(Table(AccessConstring.conString, "select * from tab").Rows);
 
@@ -245,6 +268,8 @@ namespace Tests
             });
             Assert.Equal(new[] { "先生から", "友達から" }, Titles(List("知り合い")));
             Assert.Empty(List("受信メール").Items);
+            Assert.NotEqual(sizes[0], sizes[1]);
+            Assert.Equal(Enumerable.Repeat(sizes[1], 4), sizes.Skip(1));
 
             Select(List("知り合い"), 0);
             Assert.Equal(new[] { "元に戻しますか？" }, WithDialogs(() => Click(Main, "lvMenuUnDealClick")));

@@ -202,17 +202,23 @@ namespace メールのみ.Forms
             // LoadSize must run first, because it puts the saved zoom into tbxWheel, which is read
             // below.
             this.LoadSize();
-            this.InitOrgSize();
-            this.btnWheel.TextBoxForWheel = this.tbxWheel;
-            this.btnWheel.OnMouseWheelHook += this.ChangeViewRatio;
+            // Under Mono each ShowDialog gives the form a new handle, so Load runs at every
+            // showing; the baseline is taken at the first Load only, while the sizes are still
+            // the designer's.
+            if (this.frmOrgWidth == 0)
+            {
+                this.InitOrgSize();
+                this.btnWheel.TextBoxForWheel = this.tbxWheel;
+                this.btnWheel.OnMouseWheelHook += this.ChangeViewRatio;
 
-            // Load時の寸法を記憶
-            this.pnl1OrgHeight = panel1.Height;
-            // Recorded before ChangeViewRatio runs, so these are the 100 percent sizes that all
-            // later zoom steps scale from.
-            this.frmOrgHeight = this.Height;
-            this.frmOrgWidth = this.Width;
-            this.listView1OrgFontSize = listView1.Font.Size;
+                // Load時の寸法を記憶
+                this.pnl1OrgHeight = panel1.Height;
+                // Recorded before ChangeViewRatio runs, so these are the 100 percent sizes that
+                // all later zoom steps scale from.
+                this.frmOrgHeight = this.Height;
+                this.frmOrgWidth = this.Width;
+                this.listView1OrgFontSize = listView1.Font.Size;
+            }
 
             int hiritsu = 0;
             int.TryParse(this.tbxWheel.Text, out hiritsu);

@@ -114,15 +114,20 @@ namespace メールのみ.Forms
         private void frmSelectTab_Load(object sender, EventArgs e)
         {
             LoadSize();
-            //サイズ変更前のサイズを取得
-            InitOrgSize();
+            // Under Mono each ShowDialog gives the form a new handle, so Load runs at every
+            // showing; the baseline is taken at the first Load only.
+            if (frmOrgWidth == 0)
+            {
+                //サイズ変更前のサイズを取得
+                InitOrgSize();
 
-            this.btnWheel.TextBoxForWheel = this.tbxWheel;
-            this.btnWheel.OnMouseWheelHook += ChangeViewRatio;
+                this.btnWheel.TextBoxForWheel = this.tbxWheel;
+                this.btnWheel.OnMouseWheelHook += ChangeViewRatio;
 
-            pnl1OrgHeight = panel1.Height;
-            frmOrgHeight = this.Height;
-            frmOrgWidth = this.Width;
+                pnl1OrgHeight = panel1.Height;
+                frmOrgHeight = this.Height;
+                frmOrgWidth = this.Width;
+            }
             int val = 0;
             int.TryParse(tbxWheel.Text, out val);
             // Accepts 5..1000, but ChangeViewRatio still clamps, so a stored 300 shows at 200.
@@ -201,8 +206,8 @@ namespace メールのみ.Forms
         private void frmSelectTab_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Shown as a dialog, the close ends ShowDialog, which hands the callers back enabled
-            // and keeps this instance for the next showing. Load therefore runs only once, and the
-            // baseline sizes from InitOrgSize are captured only once.
+            // and keeps this instance for the next showing; Load takes the baseline sizes from
+            // InitOrgSize at its first run only.
             e.Cancel = !this.Modal;
             SaveSize();
 
