@@ -32,6 +32,13 @@ namespace Tests
             }
         }
 
+        /// <summary>The window's list lies inside its client area, below the zoom and button panels.</summary>
+        private static void AssertListFits(Form form)
+        {
+            var list = Get<ListView>(form, "listView1");
+            Assert.True(list.Right <= form.ClientSize.Width && list.Bottom == form.ClientSize.Height, list.Bounds + " in " + form.ClientSize);
+        }
+
         private DataTable Addresses()
         {
             return Table(AccessConstring.conString, "select Email, 名前 from address order by ID");
@@ -73,6 +80,7 @@ namespace Tests
             Start();
             Click(Main, "btnShowAddressBook_Click");
             var book = Main.frmAddress_;
+            AssertListFits(book);
 
             Assert.Equal(new[] { "メール住所を入力して下さい。" }, WithDialogs(() => Click(book, "btnAddMailAddress_Click")));
             Assert.Empty(Addresses().Rows);
@@ -165,6 +173,7 @@ namespace Tests
             Click(Main, "btnGotoGmibako_Click");
             var trash = Get<ListView>(Main.frmTrash_, "listView1");
             Assert.Equal(new[] { "三通目", "二通目", "一通目" }, Titles(trash));
+            AssertListFits(Main.frmTrash_);
 
             Select(trash, 0);
             Click(Main.frmTrash_, "listView1_DoubleClick");
@@ -271,8 +280,13 @@ namespace Tests
             Assert.NotEqual(sizes[0], sizes[1]);
             Assert.Equal(Enumerable.Repeat(sizes[1], 4), sizes.Skip(1));
 
+            // After a refresh of the list the tab's menu is still there, and its question can be declined.
+            Click(Main, "btnSearch_Click");
             Select(List("知り合い"), 0);
-            Assert.Equal(new[] { "元に戻しますか？" }, WithDialogs(() => Click(Main, "lvMenuUnDealClick")));
+            WithDialogs(() => List("知り合い").ContextMenu.MenuItems[0].PerformClick(),
+                dialog => dialog.Controls.OfType<Button>().Single(button => button.DialogResult == DialogResult.Cancel).PerformClick());
+            Assert.Equal(new[] { "先生から", "友達から" }, Titles(List("知り合い")));
+            Assert.Equal(new[] { "元に戻しますか？" }, WithDialogs(() => List("知り合い").ContextMenu.MenuItems[0].PerformClick()));
             Assert.Equal(new[] { "先生から" }, Titles(List("受信メール")));
             Select(List("知り合い"), 0);
             WithDialogs(() => Click(Main, "lvMenuUnDealClick"));
@@ -283,19 +297,19 @@ namespace Tests
         [Fact]
         public void MailsAreExportedAsShiftJisTsvAndImportedBack()
         {
-            StoreMail("日本語の件名", "本文[BR]二行目", "差出人 <a@example.com>", day, 1);
+            StoreMail("日本語の件名", "本文[BR]二行目\r\n\t三行目\\", "差出人 <a@example.com>", day, 1);
             Start();
             string file = Path.Combine(DataDirectory, "mails.tsv");
             WithDialogs(() => Click(Main, "menuExportClick"), dialog => ChooseFile(dialog, file));
 
             var lines = File.ReadAllLines(file, Encoding.GetEncoding("Shift_JIS"));
             Assert.Equal("ID\t件名\t本文\t差出人名前\t宛先名前\tUID\t受信日時\tdelflag\t", lines[0]);
-            Assert.StartsWith("1\t日本語の件名\t本文[BR]二行目\t差出人 <a@example.com>\tme@example.com\tuid-日本語の件名\t" + day, lines[1]);
+            Assert.StartsWith("1\t日本語の件名\t本文[BR]二行目\\r\\n\\t三行目\\\\\t差出人 <a@example.com>\tme@example.com\tuid-日本語の件名\t" + day, lines[1]);
 
             WithDialogs(() => Click(Main, "menuImportClick"), dialog => ChooseFile(dialog, file));
             var imported = Table(AccessConstring.conString, "select * from email where ID = 2").Rows[0];
             Assert.Equal("日本語の件名", imported["件名"]);
-            Assert.Equal("本文[BR]二行目", imported["本文"]);
+            Assert.Equal("本文[BR]二行目\r\n\t三行目\\", imported["本文"]);
             Assert.Equal(day, imported["受信日時"]);
             Assert.Equal(1, imported["delflag"]);
         }
@@ -331,6 +345,18 @@ namespace Tests
             Assert.Equal(45, Main.frmTrash_.Left);
             Assert.Equal("150", Box(Main.frmTrash_, "tbxWheel").Text);
             KeyState.ekeymode = EKeyMode.CLICKONLY;
+
+            // The user's close only hides each window; at an exit or shutdown none holds the program.
+            foreach (Form form in new Form[] { Main.frmMailForm_, Main.frmReplyForm_, Main.frmAddress_, Main.frmSendMail_, Main.frmAccount_,
+                Main.frmTrash_, Main.frmReadOnlyMail_, Main.frmUserDic_, Main.frmSelectTab_, Get<frm50_4_form>(Main.frmSendMail_, "frm50_4_form_") })
+            {
+                foreach (var reason in new[] { CloseReason.UserClosing, CloseReason.WindowsShutDown, CloseReason.ApplicationExitCall })
+                {
+                    var closing = new FormClosingEventArgs(reason, false);
+                    Call(form, "OnFormClosing", closing);
+                    Assert.Equal(reason == CloseReason.UserClosing, closing.Cancel);
+                }
+            }
         }
 
         [Fact]

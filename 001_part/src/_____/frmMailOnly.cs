@@ -137,6 +137,9 @@ namespace メールのみ
             }
             catch (Exception)
             {
+                this.statusBarPanel3.Text = "接続失敗";
+                this.PopClient.Close();
+                this.PopClient = null;
                 return;
             }
             //フォルダ名を当日のにする yyyyMMdd
@@ -212,6 +215,19 @@ namespace メールのみ
         {
             Regex r = new Regex(@"\<[^\>]*\>");
             return r.Replace(content, "");
+        }
+
+        /// <summary>
+        /// タブ区切りの値の \ とタブ・改行を \\ \t \r \n にする（インポートで元に戻す）
+        /// </summary>
+        private static string EscapeTsv(string value)
+        {
+            return Regex.Replace(value, @"[\\\t\r\n]", m => m.Value == "\t" ? @"\t" : m.Value == "\r" ? @"\r" : m.Value == "\n" ? @"\n" : @"\\");
+        }
+
+        private static string UnescapeTsv(string value)
+        {
+            return Regex.Replace(value, @"\\([\\trn])", m => m.Groups[1].Value == "t" ? "\t" : m.Groups[1].Value == "r" ? "\r" : m.Groups[1].Value == "n" ? "\n" : @"\");
         }
 
         // 受信データによって、ステータスバーの受信プログレスを更新
@@ -888,6 +904,8 @@ namespace メールのみ
                     }
                 }
             }
+            //作り直したタブのリストにもメニューを付ける
+            makeListViewMenu();
         }
 
         private void makeListViewMenu()
@@ -1223,7 +1241,7 @@ namespace メールのみ
                     {
                         try
                         {
-                            line += dr[target] + "\t";
+                            line += EscapeTsv(dr[target].ToString()) + "\t";
                         }
                         catch (Exception)
                         {
@@ -1276,10 +1294,12 @@ namespace メールのみ
             }
             string fname = ofd.FileName;
             var sjisEnc = System.Text.Encoding.GetEncoding("Shift_JIS");
+            FileStream fs = null;
+            StreamReader sr = null;
             try
             {
-                FileStream fs = System.IO.File.Open(fname, FileMode.Open);
-                StreamReader sr = new StreamReader(fs, sjisEnc);
+                fs = System.IO.File.Open(fname, FileMode.Open);
+                sr = new StreamReader(fs, sjisEnc);
                 string sLn = sr.ReadLine();
                 //ヘッダー分解
                 Dictionary<int, string> IndexLineName = new Dictionary<int, string>();
@@ -1335,7 +1355,7 @@ namespace メールのみ
                     {
                         int lineIndex = 0;
                         bool isValueExist = false;
-                        foreach (string line in lines.Split(cSplitTab))
+                        foreach (string line in lines.Split(cSplitTab).Select(UnescapeTsv))
                         {
                             if (IndexLineName.Keys.Contains(lineIndex))
                             {
@@ -1400,6 +1420,17 @@ namespace メールのみ
                 MessageBox.Show("インポートに失敗しました。");
                 return;
             }
+            finally
+            {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
+                if (fs != null)
+                {
+                    fs.Close();
+                }
+            }
 
 
         }
@@ -1441,7 +1472,7 @@ namespace メールのみ
         //振り分けタブから受信にもどす
         private void lvMenuUnDealClick(object sender, EventArgs e)
         {
-            DialogResult result = MessageBox.Show("元に戻しますか？");
+            DialogResult result = MessageBox.Show("元に戻しますか？", "元に戻す", MessageBoxButtons.OKCancel);
             if (result != DialogResult.OK)
             {
                 return;
@@ -1702,7 +1733,7 @@ namespace メールのみ
                 return;
             }
             ListView targetListView = ltar.ToList()[0];
-            if (targetListView.SelectedItems != null)
+            if (targetListView.SelectedItems.Count > 0)
             {
                 var EdiTmp = targetListView.SelectedItems[0] as EmailDataItem;
                 if (EdiTmp != null)

@@ -8,7 +8,7 @@ namespace 波佐見弁利v2
 {
     /// <summary>
     /// 自分辞書の設定: lists the user dictionary's words with their readings, adds and deletes
-    /// them. Closing only hides the form, which the main form shows again.
+    /// them. The user's close only hides the form, which the main form shows again.
     /// </summary>
     public class frmUserDic : Form
     {
@@ -68,7 +68,7 @@ namespace 波佐見弁利v2
 
         private void frmUserDic_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             this.Hide();
         }
 

@@ -46,24 +46,25 @@ namespace KHRegistory.DAOs
 
         /// <summary>
         /// Builds a command on the context's connection and current transaction, adds the given
-        /// parameters and hands it to the action.
+        /// parameters, hands it to the action and disposes it.
         /// </summary>
         protected void ExecuteCommand( string commandText, IEnumerable<DbParameter> parameters, Action<DbCommand> action )
         {
-            var command = this.Context.Factory.CreateCommand();
-
-            command.CommandText = commandText;
-            command.Connection = this.Context.Connection;
-            command.Transaction = this.Context.Transaction;
-
-            // The same parameter objects are added to each new command, so they are not shared by
-            // two commands at once.
-            foreach ( DbParameter parameter in parameters )
+            using ( var command = this.Context.Factory.CreateCommand() )
             {
-                command.Parameters.Add( parameter );
-            }
+                command.CommandText = commandText;
+                command.Connection = this.Context.Connection;
+                command.Transaction = this.Context.Transaction;
 
-            action.Invoke( command );
+                // The same parameter objects are added to each new command, so they are not shared
+                // by two commands at once.
+                foreach ( DbParameter parameter in parameters )
+                {
+                    command.Parameters.Add( parameter );
+                }
+
+                action.Invoke( command );
+            }
         }
 
         protected int ExecuteNonQuery( string commandText, IEnumerable<DbParameter> parameters )

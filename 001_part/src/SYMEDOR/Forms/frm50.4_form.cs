@@ -8,7 +8,7 @@ namespace SYMEDOR.Forms
 {
     /// <summary>
     /// Candidate panel that inserts chosen or unconverted text into the window behind lngWndtarget;
-    /// it never takes focus and closing only hides it.
+    /// it never takes focus and the user's close only hides it.
     /// </summary>
     public class frm50_4_form : frm50
     {
@@ -86,8 +86,11 @@ namespace SYMEDOR.Forms
         private void DecrementText4Form()
         {
             // SendKeys types into the focused window, so focus must move first.
-            textControl.Focus();
-            SendKeys.SendWait("{BS}");
+            if (textControl != null)
+            {
+                textControl.Focus();
+                SendKeys.SendWait("{BS}");
+            }
         }
 
         protected void btnClose_Click(object sender, EventArgs e)
@@ -133,8 +136,9 @@ namespace SYMEDOR.Forms
         private void frmClosing(object sender, FormClosingEventArgs e)
         {
             this.Hide();
-            // Cancelling keeps the instance alive for reuse; the panel is only hidden.
-            e.Cancel = true;
+            // Cancelling a user's close keeps the instance alive for reuse; the panel is only
+            // hidden. An exit or shutdown goes ahead.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
     }
 }

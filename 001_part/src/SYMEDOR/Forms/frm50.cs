@@ -866,37 +866,49 @@ namespace SYMEDOR.Forms
 
         private void btnUp_Click(object sender, EventArgs e)
         {
-            this.textControl.Focus();
-            SendKeys.SendWait("{UP}");
+            if (this.textControl != null)
+            {
+                this.textControl.Focus();
+                SendKeys.SendWait("{UP}");
+            }
         }
 
         private void btnLeft_Click(object sender, EventArgs e)
         {
-            this.textControl.Focus();
-            SendKeys.SendWait("{LEFT}");
+            if (this.textControl != null)
+            {
+                this.textControl.Focus();
+                SendKeys.SendWait("{LEFT}");
+            }
         }
 
         private void btnRight_Click(object sender, EventArgs e)
         {
-            this.textControl.Focus();
-            SendKeys.SendWait("{RIGHT}");
+            if (this.textControl != null)
+            {
+                this.textControl.Focus();
+                SendKeys.SendWait("{RIGHT}");
+            }
         }
 
         private void btnDown_Click(object sender, EventArgs e)
         {
-            this.textControl.Focus();
-            SendKeys.SendWait("{DOWN}");
+            if (this.textControl != null)
+            {
+                this.textControl.Focus();
+                SendKeys.SendWait("{DOWN}");
+            }
         }
 
         /// <summary>
-        /// Closing is cancelled and the form is only hidden, so the same instance and its typed
-        /// text are reused.
+        /// A user's close is cancelled and the form is only hidden, so the same instance and its
+        /// typed text are reused; an exit or shutdown goes ahead.
         /// </summary>
         private void frm50_FormClosing(object sender, FormClosingEventArgs e)
         {
             // 隠す
             this.Hide();
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
         }
 
 

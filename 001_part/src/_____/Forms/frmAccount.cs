@@ -318,9 +318,9 @@ namespace メールのみ.Forms
 
         private void frmAccount_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form is only hidden, so this same instance can be shown
-            // again later.
-            e.Cancel = true;
+            // A user's close is cancelled and the form is only hidden, so this same instance can be
+            // shown again later. An exit or shutdown goes ahead.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             this.Hide();
         }
 

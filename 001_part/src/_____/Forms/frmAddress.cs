@@ -100,16 +100,16 @@ namespace メールのみ.Forms
         /// </summary>
         private void Resize_Form()
         {
-            // Stacks panel1 under pnlWheel and listView1 under panel1, each at the full form
-            // width. Runs after every zoom change and every resize.
+            // Stacks panel1 under pnlWheel at the full form width, and listView1 under panel1,
+            // filling the rest of the client area. Runs after every zoom change and every resize.
             this.panel1.Top = this.pnlWheel.Height;
             this.panel1.Left = 0;
             this.panel1.Width = this.Width;
 
             this.listView1.Top = this.pnlWheel.Height + panel1.Height;
             this.listView1.Left = 0;
-            this.listView1.Width = this.Width;
-            this.listView1.Height = this.Height - panel1.Height;
+            this.listView1.Width = this.ClientSize.Width;
+            this.listView1.Height = this.ClientSize.Height - this.listView1.Top;
         }
 
         /// <summary>
@@ -392,10 +392,10 @@ namespace メールのみ.Forms
         private void frmAddress_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
             // Shown as a dialog, the window closes and ShowDialog hands the callers back enabled;
-            // shown from the menu, the close box only hides it. Either way the same instance, its
-            // list and dialogRetAddressData stay available to the caller. The position and zoom
-            // are saved on every close.
-            e.Cancel = !this.Modal;
+            // shown from the menu, the close box only hides it, while an exit or shutdown goes
+            // ahead. Either way the same instance, its list and dialogRetAddressData stay
+            // available to the caller. The position and zoom are saved on every close.
+            e.Cancel = !this.Modal && e.CloseReason == CloseReason.UserClosing;
             this.SaveSize();
             this.Hide();
         }

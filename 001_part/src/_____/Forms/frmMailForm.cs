@@ -139,10 +139,10 @@ namespace メールのみ.Forms
         //閉じるボタン(とx)
         private void frmMailForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Every close, including the title-bar X, is cancelled and the form is only hidden,
-            // whatever the close reason. The same instance is kept and reused, and its position
-            // and zoom are saved first.
-            e.Cancel = true;
+            // A user's close, including the title-bar X, is cancelled and the form is only hidden;
+            // an exit or shutdown goes ahead. The same instance is kept and reused, and its
+            // position and zoom are saved first.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             SaveSize();
             this.Hide();
         }
@@ -164,6 +164,7 @@ namespace メールのみ.Forms
             form.ShowDialog();
 
             string name = form.returnString;
+            form.Dispose();
 
             // An empty string from the input form is treated as cancel, and nothing is inserted.
             if (name == string.Empty)

@@ -82,6 +82,7 @@ namespace メールのみ.Forms
             InputForm dlg = new InputForm(addr + "の名前を入力してください。",name, this.frmMailOnly);
             dlg.ShowDialog();
             string returnString = dlg.returnString;
+            dlg.Dispose();
             // An empty result from the dialog is treated as cancel.
             if (returnString == string.Empty)
             {
@@ -99,7 +100,7 @@ namespace メールのみ.Forms
                 dao.Insert(addr, returnString);
                 context.CloseConnection();
             }
-            MessageBox.Show(name + "を登録しました。");
+            MessageBox.Show(returnString + "を登録しました。");
         }
 
         /// <summary>
@@ -165,9 +166,9 @@ namespace メールのみ.Forms
 
         private void frmReadOnlyMail_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the window only hidden, so this instance stays alive and is
-            // reused; setData refills it for each mail.
-            e.Cancel = true;
+            // A user's close is cancelled and the window only hidden, so this instance stays alive
+            // and is reused; setData refills it for each mail. An exit or shutdown goes ahead.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             SaveSize();
 
             this.Hide();

@@ -391,9 +391,10 @@ namespace メールのみ.Forms
 
         private void frmReplyMail_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing only hides the form so this instance and its keyboard form can be reused.
-            // setData refills the fields for the next reply.
-            e.Cancel = true;
+            // A user's close only hides the form so this instance and its keyboard form can be
+            // reused; setData refills the fields for the next reply. An exit or shutdown goes
+            // ahead.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             SaveSize();
             this.Hide();
         }

@@ -207,8 +207,8 @@ namespace メールのみ.Forms
         {
             // Shown as a dialog, the close ends ShowDialog, which hands the callers back enabled
             // and keeps this instance for the next showing; Load takes the baseline sizes from
-            // InitOrgSize at its first run only.
-            e.Cancel = !this.Modal;
+            // InitOrgSize at its first run only. An exit or shutdown goes ahead.
+            e.Cancel = !this.Modal && e.CloseReason == CloseReason.UserClosing;
             SaveSize();
 
             this.Hide();
@@ -245,6 +245,7 @@ namespace メールのみ.Forms
                     dao.CloseConnection();
                 }
             }
+            frm2.Dispose();
             this.RefleshListTab();
             this.Close();
         }

@@ -53,9 +53,9 @@ namespace メールのみ.Forms
 
         private void frmSendMail_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form is only hidden, so the same instance and its field
-            // text can be shown again.
-            e.Cancel = true;
+            // A user's close is cancelled and the form is only hidden, so the same instance and its
+            // field text can be shown again. An exit or shutdown goes ahead.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             SaveSize();
             this.Hide();
         }

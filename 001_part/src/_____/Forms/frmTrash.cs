@@ -60,8 +60,8 @@ namespace メールのみ.Forms
 
             listView1.Top = pnlWheel.Height + panel1.Height;
             listView1.Left = 0;
-            listView1.Width = this.Width;
-            listView1.Height = this.Height - panel1.Height;
+            listView1.Width = this.ClientSize.Width;
+            listView1.Height = this.ClientSize.Height - listView1.Top;
         }
 
         /// <summary>
@@ -250,9 +250,10 @@ namespace メールのみ.Forms
         /// <param name="e"></param>
         private void frmTrash_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Cancelling the close and hiding keeps this instance for reuse, along with its list
-            // and zoom state. Position and zoom are saved on each hide.
-            e.Cancel = true;
+            // Cancelling a user's close and hiding keeps this instance for reuse, along with its
+            // list and zoom state; an exit or shutdown goes ahead. Position and zoom are saved on
+            // each hide.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             SaveSize();
             this.Hide();
         }
@@ -372,7 +373,7 @@ namespace メールのみ.Forms
         /// <param name="e"></param>
         private void listView1_DoubleClick(object sender, EventArgs e)
         {
-            if (this.listView1.SelectedItems != null)
+            if (this.listView1.SelectedItems.Count > 0)
             {
                 // Reuses the frmReadOnlyMail_ instance held by the main form instead of opening a
                 // new window.
