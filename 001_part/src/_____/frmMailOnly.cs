@@ -696,7 +696,6 @@ namespace メールのみ
             refleshMailData();
 
             makeMainMenu();
-            makeListViewMenu();
 
             string autoCount = "";
             settingsSingleton.getValue("KeyDoGetMailPer10Min", out autoCount);
@@ -904,7 +903,7 @@ namespace メールのみ
                     }
                 }
             }
-            //作り直したタブのリストにもメニューを付ける
+            //作り直したタブを含む全リストにメニューを付ける
             makeListViewMenu();
         }
 
@@ -1467,7 +1466,6 @@ namespace メールのみ
                 return;
             }
             refleshMailData();
-            makeListViewMenu();
         }
         //振り分けタブから受信にもどす
         private void lvMenuUnDealClick(object sender, EventArgs e)
@@ -1526,7 +1524,6 @@ namespace メールのみ
                 return;
             }
             refleshMailData();
-            makeListViewMenu();
         }
 
         //お問い合わせページを開く
