@@ -319,7 +319,7 @@ namespace Tests
         {
             Start();
             Main.VJEPredictMenuItem.PerformClick();
-            Main.raiseSoftKeyboardGigRadioCheckItem[1].PerformClick();
+            Main.raiseSoftKeyboardBigRadioCheckItem[1].PerformClick();
             Get<CheckBox>(Main, "chkAutoPOP3").Checked = true;
             Click(Main, "chkAutoPOP3_Click");
             Get<ComboBox>(Main, "cmbGettingMailNumber").SelectedIndex = 2;
@@ -334,8 +334,8 @@ namespace Tests
             Restart();
             Assert.True(Main.VJEPredictMenuItem.Checked);
             Assert.False(Main.VJENormalMenuItem.Checked);
-            Assert.True(Main.raiseSoftKeyboardGigRadioCheckItem[1].Checked);
-            Assert.False(Main.raiseSoftKeyboardGigRadioCheckItem[0].Checked);
+            Assert.True(Main.raiseSoftKeyboardBigRadioCheckItem[1].Checked);
+            Assert.False(Main.raiseSoftKeyboardBigRadioCheckItem[0].Checked);
             Assert.Equal(EKeyMode.SHIFT, KeyState.ekeymode);
             Assert.True(Get<CheckBox>(Main, "chkAutoPOP3").Checked);
             Assert.Equal(2, Get<ComboBox>(Main, "cmbGettingMailNumber").SelectedIndex);

@@ -72,7 +72,7 @@ namespace メールのみ
         public System.Windows.Forms.MenuItem RaiseOnClickMenuItem;
         public System.Windows.Forms.MenuItem RaiseOnShiftClickMenuItem;
         public System.Windows.Forms.MenuItem RaiseOnAltClickMenuItem;
-        public BigRadioCheckItem[] raiseSoftKeyboardGigRadioCheckItem;
+        public BigRadioCheckItem[] raiseSoftKeyboardBigRadioCheckItem;
 
         private MyCheckBoxOrgKnowsSize chkAutoPOP3;
         private Timer timer_pop3;
@@ -148,7 +148,7 @@ namespace メールのみ
 
             //メッセージ総数
             MailData[] mailDatas = this.PopClient.MailDatas;
-            int num = mailDatas.Length;
+            int mailCount = mailDatas.Length;
 
             for (int i = 0; i < mailDatas.Length; i++)
             {
@@ -171,12 +171,12 @@ namespace メールのみ
 
                 //本文もダウンロードしたMailDataに対してMailReaderを作成することで
                 //メールをいろいろ解釈し本文をテキストに含んだMailInfoを得る。
-                MailReader obj = new MailReader(md.DataStream, false);
-                string str4 = obj.MainText;
+                MailReader reader = new MailReader(md.DataStream, false);
+                string body = reader.MainText;
 
                 //htmlタグ除去
-                str4 = StripTag(str4);
-                str4 = CrLfToBR(str4);
+                body = StripTag(body);
+                body = CrLfToBR(body);
 
                 //sqlにインサートするための処理
                 using (var context = new DAOContext(AccessConstring.conString))
@@ -184,7 +184,7 @@ namespace メールのみ
                     context.OpenConnection();
 
                     EmailDAO em = new EmailDAO(context);
-                    em.Insert(Subject, str4, strfrom, strto, muid);
+                    em.Insert(Subject, body, strfrom, strto, muid);
 
                     context.CloseConnection();
                 }
@@ -196,7 +196,7 @@ namespace メールのみ
             this.PopClient.KeepAlive = false;
 
             this.PopClient.Close();
-            this.statusBarPanel3.Text = num + "件のメールを受信しました。";
+            this.statusBarPanel3.Text = mailCount + "件のメールを受信しました。";
         }
 
         /// <summary>
@@ -340,9 +340,7 @@ namespace メールのみ
         }
         private string getStrValueFromLine(string line, string itemName)
         {
-            string ret = null;
-            ret = line.Replace(itemName, "").Replace("\r", "");
-            return ret;
+            return line.Replace(itemName, "").Replace("\r", "");
         }
         private decimal getNumberFromLine(string line)
         {
@@ -472,14 +470,13 @@ namespace メールのみ
             {
                 target.pHeight = target.OrgHeight * ratio / 100;
                 target.pWidth = target.OrgWidth * ratio / 100;
-                var newSize = (float)target.OrgFontsize * ratio / 100;
-                target.pFontSize = newSize;
+                target.pFontSize = target.OrgFontsize * ratio / 100;
                 target.pTop = target.OrgTop * ratio / 100;
                 target.pLeft = target.OrgLeft * ratio / 100;
             }
 
             //各リストビューを別に処理
-            var newFontSize = (float)listView1OrgFontSize * ratio / 100;
+            var newFontSize = listView1OrgFontSize * ratio / 100;
             listView1.Font = new Font("MS UI Gothic", newFontSize, FontStyle.Bold, GraphicsUnit.Point, ((byte)(128)));
 
             //パネルの大きさを調整
@@ -533,12 +530,12 @@ namespace メールのみ
             settingsSingleton.setValue("KeyFrmMailOnlyTop", this.Top);
             settingsSingleton.setValue("KeyFrmMailOnlyLeft", this.Left);
 
-            int num = 0;
-            int.TryParse(tbxWheel.Text, out num);
+            int ratio = 0;
+            int.TryParse(tbxWheel.Text, out ratio);
 
-            if (num >= 5 && num <= 1000)
+            if (ratio >= 5 && ratio <= 1000)
             {
-                settingsSingleton.setValue("KeyFrmMailOnlyRatio", num);
+                settingsSingleton.setValue("KeyFrmMailOnlyRatio", ratio);
             }
         }
 
@@ -658,12 +655,12 @@ namespace メールのみ
             frmOrgHeight = this.Height;
             frmOrgWidth = this.Width;
 
-            int num = 0;
-            int.TryParse(tbxWheel.Text, out num);
+            int ratio = 0;
+            int.TryParse(tbxWheel.Text, out ratio);
 
-            if (num >= 5 && num <= 1000)
+            if (ratio >= 5 && ratio <= 1000)
             {
-                ChangeViewRatio(num);
+                ChangeViewRatio(ratio);
             }
 
             //パネルやタブコントロールをリサイズ
@@ -767,7 +764,7 @@ namespace メールのみ
 
             }
 
-            Dictionary<string, ListView> dTabIDListView = new Dictionary<string, ListView>();
+            Dictionary<string, ListView> dTabNameListView = new Dictionary<string, ListView>();
             foreach (DataRow dr in dt.Rows)
             {
                 TabPage tab = new TabPage();
@@ -819,14 +816,14 @@ namespace メールのみ
                 tab.Controls.Add(lst);
                 tabControl1.TabPages.Add(tab);
 
-                if (!dTabIDListView.Keys.Contains(tab.Tag))
+                if (!dTabNameListView.Keys.Contains(tab.Tag))
                 {
-                    dTabIDListView.Add(tab.Tag.ToString(), lst);
+                    dTabNameListView.Add(tab.Tag.ToString(), lst);
                 }
 
             }
 
-            Dictionary<string, List<string>> dTabIDKeywords = new Dictionary<string, List<string>>();
+            Dictionary<string, List<string>> dTabNameKeywords = new Dictionary<string, List<string>>();
             foreach (DataRow dr in dt.Rows)
             {
                 List<string> keywords = new List<string>();
@@ -844,9 +841,9 @@ namespace メールのみ
                         keywords.Add(keyword["keyword"].ToString());
                     }
 
-                    if (!dTabIDKeywords.Keys.Contains(dr["tabname"].ToString()))
+                    if (!dTabNameKeywords.Keys.Contains(dr["tabname"].ToString()))
                     {
-                        dTabIDKeywords.Add(dr["tabname"].ToString(), keywords);
+                        dTabNameKeywords.Add(dr["tabname"].ToString(), keywords);
                     }
                 }
             }
@@ -886,12 +883,12 @@ namespace メールのみ
 
 
                     bool isAdded = false;
-                    foreach (string TabIDVal in dTabIDKeywords.Keys)
+                    foreach (string tabName in dTabNameKeywords.Keys)
                     {
                         //みつかった時
-                        if (dTabIDKeywords[TabIDVal].Contains(Record1.From))
+                        if (dTabNameKeywords[tabName].Contains(Record1.From))
                         {
-                            dTabIDListView[TabIDVal].Items.Add(new EmailDataItem(Record1));
+                            dTabNameListView[tabName].Items.Add(new EmailDataItem(Record1));
                             isAdded = true;
                             break;
                         }
@@ -1041,11 +1038,11 @@ namespace メールのみ
             subMenu3[2].GroupMenuItems = subMenu3;
             subMenu3[3].GroupMenuItems = subMenu3;
 
-            this.raiseSoftKeyboardGigRadioCheckItem = subMenu3;
+            this.raiseSoftKeyboardBigRadioCheckItem = subMenu3;
 
             this.Menu.MenuItems[2].MenuItems.AddRange(subMenu3);
 
-            loadOnLoad4RaiseSoftKeyboard(ref raiseSoftKeyboardGigRadioCheckItem);
+            loadOnLoad4RaiseSoftKeyboard(ref raiseSoftKeyboardBigRadioCheckItem);
 
             //自分辞書
             this.Menu.MenuItems.Add("自分辞書");
@@ -1348,50 +1345,50 @@ namespace メールのみ
                 int delflag = 0;
 
                 string subjectstr = "";
-                foreach (string lines in val.Split(cSplitter))
+                foreach (string line in val.Split(cSplitter))
                 {
-                    if (!string.IsNullOrEmpty(lines.Trim()))
+                    if (!string.IsNullOrEmpty(line.Trim()))
                     {
                         int lineIndex = 0;
                         bool isValueExist = false;
-                        foreach (string line in lines.Split(cSplitTab).Select(UnescapeTsv))
+                        foreach (string value in line.Split(cSplitTab).Select(UnescapeTsv))
                         {
                             if (IndexLineName.Keys.Contains(lineIndex))
                             {
                                 if ("件名".Equals(IndexLineName[lineIndex]))
                                 {
-                                    subjectstr = line;
+                                    subjectstr = value;
                                     isValueExist = true;
                                 }
                                 else if ("本文".Equals(IndexLineName[lineIndex]))
                                 {
-                                    honbun = line;
+                                    honbun = value;
                                     isValueExist = true;
                                 }
                                 else if ("差出人名前".Equals(IndexLineName[lineIndex]))
                                 {
-                                    sendername = line;
+                                    sendername = value;
                                     isValueExist = true;
                                 }
                                 else if ("宛先名前".Equals(IndexLineName[lineIndex]))
                                 {
-                                    receivername = line;
+                                    receivername = value;
                                     isValueExist = true;
                                 }
                                 else if ("UID".Equals(IndexLineName[lineIndex]))
                                 {
-                                    uidstr = line;
+                                    uidstr = value;
                                     isValueExist = true;
                                 }
                                 else if ("受信日時".Equals(IndexLineName[lineIndex]))
                                 {
-                                    dateTimeStr = line;
+                                    dateTimeStr = value;
                                     DateTime.TryParse(dateTimeStr, out dateTime);
                                     isValueExist = true;
                                 }
                                 else if ("delflag".Equals(IndexLineName[lineIndex]))
                                 {
-                                    delflagStr = line;
+                                    delflagStr = value;
                                     int.TryParse(delflagStr, out delflag);
                                     isValueExist = true;
                                 }
@@ -1761,7 +1758,7 @@ namespace メールのみ
 
         private void frmMailOnly_FormClosing(object sender, FormClosingEventArgs e)
         {
-            saveOnUnload4RaiseSoftKeyboard(raiseSoftKeyboardGigRadioCheckItem);
+            saveOnUnload4RaiseSoftKeyboard(raiseSoftKeyboardBigRadioCheckItem);
             //画面サイズを記録
             SaveSize();
 
@@ -1794,7 +1791,7 @@ namespace メールのみ
             timer_for_checkkey.Interval = 200;
             int keyPressed = win32api.GetAsyncKeyState((int)Keys.ControlKey);
             int downflag = 0x8000;
-            if ((keyPressed & (int)downflag) == downflag)
+            if ((keyPressed & downflag) == downflag)
             {
                 KeyState.setPressCtrl(true);
             }
@@ -1803,7 +1800,7 @@ namespace メールのみ
                 KeyState.setPressCtrl(false);
             }
             keyPressed = win32api.GetAsyncKeyState((int)Keys.ShiftKey);
-            if ((keyPressed & (int)downflag) == downflag)
+            if ((keyPressed & downflag) == downflag)
             {
                 KeyState.setPressShift(true);
             }
@@ -1812,7 +1809,7 @@ namespace メールのみ
                 KeyState.setPressShift(false);
             }
             keyPressed = win32api.GetAsyncKeyState((int)Keys.Menu);
-            if ((keyPressed & (int)downflag) == downflag)
+            if ((keyPressed & downflag) == downflag)
             {
                 KeyState.setPressAlt(true);
             }
@@ -1872,8 +1869,8 @@ namespace メールのみ
                 {
                     context.OpenConnection();
 
-                    EmailDAO namacco = new EmailDAO(context);
-                    namacco.UpdateAsDelete(emailData.ID);
+                    EmailDAO em = new EmailDAO(context);
+                    em.UpdateAsDelete(emailData.ID);
                     count++;
                     context.CloseConnection();
                 }
@@ -1969,17 +1966,17 @@ namespace メールのみ
             {
                 this.listView1.Sorting = System.Windows.Forms.SortOrder.Descending;
                 //Sortクラスのインスタンスを作成
-                MyColumnComparer MyColumnComparer = new MyColumnComparer(e.Column, false);
+                MyColumnComparer comparer = new MyColumnComparer(e.Column, false);
                 //ListViewItemSorterプロパティに、上記のインスタンスを設定
-                this.listView1.ListViewItemSorter = MyColumnComparer;
+                this.listView1.ListViewItemSorter = comparer;
                 //ソートを実行
                 this.listView1.Sort();
             }
             else
             {
                 this.listView1.Sorting = System.Windows.Forms.SortOrder.Ascending;
-                MyColumnComparer MyColumnComparer = new MyColumnComparer(e.Column, true);
-                this.listView1.ListViewItemSorter = MyColumnComparer;
+                MyColumnComparer comparer = new MyColumnComparer(e.Column, true);
+                this.listView1.ListViewItemSorter = comparer;
                 this.listView1.Sort();
 
             }
