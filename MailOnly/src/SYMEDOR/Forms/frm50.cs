@@ -24,6 +24,7 @@ namespace SYMEDOR.Forms
     {
         private const string url_adv3 = @"\htdocs\tick1\index.html";
         private const string url_adv4 = @"\htdocs\tick2\index.html";
+        protected const int WM_IME_CHAR = 646;
         public int lngWndtarget;
         // 記録されるアプリケーションのウィンドウ ハンドル。
         public WebBrowser webTrans;
@@ -141,11 +142,11 @@ namespace SYMEDOR.Forms
         }
 
         // タブコントロールの中にタブページ生成
-        private void regist50OnTabs(TabControl tabControl, string strg50,
+        private void regist50OnTabs(TabControl tabControl, string letters,
                                     string tabTitle, bool isAlphabet, bool isTenkey)
         {
             List<String> li = new List<string>();
-            foreach (char ch in strg50.ToCharArray())
+            foreach (char ch in letters.ToCharArray())
             {
                 li.Add(ch.ToString());
             }
@@ -316,16 +317,16 @@ namespace SYMEDOR.Forms
             // リターン文字で分割して配列に格納してい
             string[] separators = { "\t", "\r", "\n", "%?", "?" };
             // Empty pieces are dropped, so an empty response adds nothing.
-            string[] spltAns_AllVkana = ansPredict.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+            string[] spltAns_Predict = ansPredict.Split(separators, StringSplitOptions.RemoveEmptyEntries);
             // 最終的な出力先であるリストボックスに表示する
-            foreach (string item in spltAns_AllVkana)
+            foreach (string item in spltAns_Predict)
             {
                 AddWord(item);
             }
             // リターン文字で分割して配列に格納している
-            string[] spltAns_Voice = ansNormal.Split(separators, StringSplitOptions.RemoveEmptyEntries);
+            string[] spltAns_Normal = ansNormal.Split(separators, StringSplitOptions.RemoveEmptyEntries);
             // 最終的な出力先であるリストボックスに表示する
-            foreach (string item in spltAns_Voice)
+            foreach (string item in spltAns_Normal)
             {
                 AddWord(item);
             }
@@ -337,8 +338,8 @@ namespace SYMEDOR.Forms
             if (mainForm_.isVJEPredict)
             {
                 String url = yahooagent.getUrlPredict(strgYahooJPWord, strgApiID);
-                List<String> words1 = yahooagent.getWords(url);
-                foreach (string word in words1)
+                List<String> yahooWords = yahooagent.getWords(url);
+                foreach (string word in yahooWords)
                 {
                     AddWord(word);
                 }
@@ -346,8 +347,8 @@ namespace SYMEDOR.Forms
             if (mainForm_.isVJENormal)
             {
                 String url = yahooagent.getUrlRoman(strgYahooJPWord, strgApiID);
-                List<String> words1 = yahooagent.getWords(url);
-                foreach (string word in words1)
+                List<String> yahooWords = yahooagent.getWords(url);
+                foreach (string word in yahooWords)
                 {
                     AddWord(word);
                 }
@@ -646,7 +647,7 @@ namespace SYMEDOR.Forms
         {
             // GetKeyState sets the high bit (128) while the key is down, so holding Ctrl hides the
             // keyboard on the next tick.
-            int lngRet = win32api.GetKeyState(17);  // VK_CONTROL
+            int lngRet = win32api.GetKeyState((int)Keys.ControlKey);  // VK_CONTROL
             if ((lngRet & 128) == 128)
             {
                 btnClose_Click(sender, e);
@@ -666,8 +667,8 @@ namespace SYMEDOR.Forms
                 string v = word;
                 for (int i = 0; i < v.Length; i++)
                 {
-                    int V = Strings.Asc(v.Substring(i, 1).Replace("\u0001", "\r\n"));
-                    win32api.SendMessage(lngWndtarget, 646, V, 0);
+                    int charCode = Strings.Asc(v.Substring(i, 1).Replace("\u0001", "\r\n"));
+                    win32api.SendMessage(lngWndtarget, WM_IME_CHAR, charCode, 0);
                 }
             }
             else if (htmlElement != null)
@@ -751,7 +752,7 @@ namespace SYMEDOR.Forms
 
         private string[] getAdv()
         {
-            char[] separator1 = { '\n' };
+            char[] separator = { '\n' };
 
             webGetAdv.Navigate(this.advurl);
             // ブラウザの読み込みが終わるまで待機する[非同期通信のため]
@@ -769,7 +770,7 @@ namespace SYMEDOR.Forms
             body.Close();
 
             // The split is on '\n' only, so a CRLF response leaves '\r' at the end of each piece.
-            return strSrc.Split(separator1);
+            return strSrc.Split(separator);
         }
 
         /// <summary>
@@ -803,8 +804,7 @@ namespace SYMEDOR.Forms
             {
                 ctl.pHeight = ctl.OrgHeight * ratio / 100;
                 ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                float fs = ((float)ctl.OrgFontsize) * ratio / 100;
-                ctl.pFontSize = fs;
+                ctl.pFontSize = ctl.OrgFontsize * ratio / 100;
                 ctl.pTop = ctl.OrgTop * ratio / 100;
                 ctl.pLeft = ctl.OrgLeft * ratio / 100;
             }
@@ -814,8 +814,7 @@ namespace SYMEDOR.Forms
                 {
                     ctl.pHeight = ctl.OrgHeight * ratio / 100;
                     ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                    float fs = ((float)ctl.OrgFontsize) * ratio / 100;
-                    ctl.pFontSize = fs;
+                    ctl.pFontSize = ctl.OrgFontsize * ratio / 100;
                     ctl.pTop = ctl.OrgTop * ratio / 100;
                     ctl.pLeft = ctl.OrgLeft * ratio / 100;
                 }

@@ -12,8 +12,6 @@ namespace SYMEDOR.Forms
     /// </summary>
     public class frm50_4_form : frm50
     {
-        private const int WM_IME_CHAR = 646;
-
         public frm50_4_form(メールのみ.frmMailOnly frmmain)
             : base(frmmain)
         {
@@ -104,8 +102,8 @@ namespace SYMEDOR.Forms
 
         protected override void timer_for_hide_Tick(object sender, EventArgs e)
         {
-            int k = win32api.GetKeyState(17);
-            // High bit set means key 17 (Ctrl) is down.
+            int k = win32api.GetKeyState((int)Keys.ControlKey);
+            // High bit set means Ctrl is down.
             if ((k & 0x80) == 0x80)
             {
                 btnClose_Click(sender, e);
