@@ -74,7 +74,6 @@ namespace メールのみ.Forms
 
 
             //一定区分まとめてコントロール
-            float fsize;
             foreach (ICtlResizable ct in panel1.Controls.OfType<ICtlResizable>())
             {
                 // Each call scales from the Org* values captured at load, never from the current
@@ -84,8 +83,7 @@ namespace メールのみ.Forms
                 ct.pWidth = ct.OrgWidth * ratio / 100;
 
                 //フォントの場合
-                fsize = (float)(ct.OrgFontsize) * (float)(ratio) / 100f;
-                ct.pFontSize = fsize;
+                ct.pFontSize = ct.OrgFontsize * ratio / 100f;
 
                 ct.pTop = ct.OrgTop * ratio / 100;
                 ct.pLeft = ct.OrgLeft * ratio / 100;
@@ -170,8 +168,8 @@ namespace メールのみ.Forms
             if (SYMEDOR.Classes.KeyState.isNowLaunchCondition())
             {
 
-                var obj = sender as Control;
-                if (obj != null)
+                var ctr = sender as Control;
+                if (ctr != null)
                 {
 
                     // The focused window is read before Show and Focus below move focus to the
@@ -179,12 +177,12 @@ namespace メールのみ.Forms
                     int hWnd = SYMEDOR.UserClass.win32api.GetFocusWindow();
                     frm50_4_form_.lngWndtarget = hWnd;
                     frm50_4_form_.setIsPassword(false);
-                    frm50_4_form_.textControl = obj;
-                    // obj.Top is relative to the panel and this.Top is on screen. With the form at
+                    frm50_4_form_.textControl = ctr;
+                    // ctr.Top is relative to the panel and this.Top is on screen. With the form at
                     // 100, tbxEmail (Top 58, Height 26) puts the keyboard at 100 + 58 + 26 + 64 =
                     // 248.
-                    frm50_4_form_.Top = this.Top + obj.Top + obj.Height + 64;
-                    frm50_4_form_.Left = this.Left + obj.Left;
+                    frm50_4_form_.Top = this.Top + ctr.Top + ctr.Height + 64;
+                    frm50_4_form_.Left = this.Left + ctr.Left;
                     frm50_4_form_.Show();
                     frm50_4_form_.Focus();
                 }
@@ -200,16 +198,16 @@ namespace メールのみ.Forms
             if (SYMEDOR.Classes.KeyState.isNowLaunchCondition())
             {
 
-                var obj = sender as Control;
-                if (obj != null)
+                var ctr = sender as Control;
+                if (ctr != null)
                 {
 
                     int hWnd = SYMEDOR.UserClass.win32api.GetFocusWindow();
                     frm50_4_form_.lngWndtarget = hWnd;
                     frm50_4_form_.setIsPassword(true);
-                    frm50_4_form_.textControl = obj;
-                    frm50_4_form_.Top = this.Top + obj.Top + obj.Height + 64;
-                    frm50_4_form_.Left = this.Left + obj.Left;
+                    frm50_4_form_.textControl = ctr;
+                    frm50_4_form_.Top = this.Top + ctr.Top + ctr.Height + 64;
+                    frm50_4_form_.Left = this.Left + ctr.Left;
                     frm50_4_form_.Show();
                     frm50_4_form_.Focus();
                 }
@@ -224,16 +222,16 @@ namespace メールのみ.Forms
         public void my_softkbd_4_form_click_allways(object sender, System.EventArgs e)
         {
 
-            var obj = sender as Control;
-            if (obj != null)
+            var ctr = sender as Control;
+            if (ctr != null)
             {
 
                 int hWnd = SYMEDOR.UserClass.win32api.GetFocusWindow();
                 frm50_4_form_.lngWndtarget = hWnd;
                 frm50_4_form_.setIsPassword(false);
-                frm50_4_form_.textControl = obj;
-                frm50_4_form_.Top = this.Top + obj.Top + obj.Height + 64;
-                frm50_4_form_.Left = this.Left + obj.Left;
+                frm50_4_form_.textControl = ctr;
+                frm50_4_form_.Top = this.Top + ctr.Top + ctr.Height + 64;
+                frm50_4_form_.Left = this.Left + ctr.Left;
                 frm50_4_form_.Show();
                 frm50_4_form_.Focus();
             }
@@ -248,14 +246,14 @@ namespace メールのみ.Forms
             if (SYMEDOR.Classes.KeyState.isNowLaunchCondition())
             {
 
-                var obj = sender as Control;
-                if (obj != null)
+                var ctr = sender as Control;
+                if (ctr != null)
                 {
                     var p = Cursor.Position;
                     int hWnd = SYMEDOR.UserClass.win32api.GetFocusWindow();
                     frm50_4_form_.lngWndtarget = hWnd;
                     frm50_4_form_.setIsPassword(false);
-                    frm50_4_form_.textControl = obj;
+                    frm50_4_form_.textControl = ctr;
                     // Multiline boxes place the keyboard 64 px below the mouse cursor instead of
                     // below the control.
                     frm50_4_form_.Top = p.Y + 64;
@@ -384,26 +382,26 @@ namespace メールのみ.Forms
         private void refleshAccount()
         {
 
-            DAOLayer.MyMailAccountDAO.MyAccount s = new DAOLayer.MyMailAccountDAO.MyAccount();
+            DAOLayer.MyMailAccountDAO.MyAccount account = new DAOLayer.MyMailAccountDAO.MyAccount();
 
             using (var C = new SYMEDOR.DAOs.DAOContext(東彼コミュメールアプリ.Classes.AccessConstring.conString))
             {
                 C.OpenConnection();
                 DAOLayer.MyMailAccountDAO DAO = new DAOLayer.MyMailAccountDAO(C);
                 DAO.selectAccount();
-                DAO.selectAccount(out s);
+                DAO.selectAccount(out account);
                 C.CloseConnection();
             }
 
-            tbxEmail.Text = s.Email;
-            tbxUserName.Text = s.UserName;
-            tbxPassword.Text = s.Password;
-            tbxMailServerHostname.Text = s.Hostname;
-            tbxPopPortNo.Text = s.PopPort.ToString();
-            tbxSMTPID.Text = s.SMTPUserID;
-            tbxSMTPPass.Text = s.SMTPPass;
-            tbxSMTPPortNo.Text = s.SMTPPort.ToString();
-            chkIsSMTPAuth.Checked = s.IsSMTPAuth;
+            tbxEmail.Text = account.Email;
+            tbxUserName.Text = account.UserName;
+            tbxPassword.Text = account.Password;
+            tbxMailServerHostname.Text = account.Hostname;
+            tbxPopPortNo.Text = account.PopPort.ToString();
+            tbxSMTPID.Text = account.SMTPUserID;
+            tbxSMTPPass.Text = account.SMTPPass;
+            tbxSMTPPortNo.Text = account.SMTPPort.ToString();
+            chkIsSMTPAuth.Checked = account.IsSMTPAuth;
 
 
 

@@ -152,16 +152,14 @@ namespace メールのみ.Forms
                 // 232.5.
                 myCtl.pWidth = myCtl.OrgWidth * hiritsu / 100;
                 // Dividing by 100f keeps the fraction, so 14.25 at 150 percent gives 21.375.
-                System.Single conFontSize = myCtl.OrgFontsize * hiritsu / 100f;
-                myCtl.pFontSize = conFontSize;
+                myCtl.pFontSize = myCtl.OrgFontsize * hiritsu / 100f;
                 myCtl.pTop = myCtl.OrgTop * hiritsu / 100;
                 myCtl.pLeft = myCtl.OrgLeft * hiritsu / 100;
             }
 
             // リストビューとフォームのサイズを倍率に合わせて変更
             {
-                System.Single conFontSize2 = this.listView1OrgFontSize * hiritsu / 100f;
-                this.listView1.Font = new Font("MS UI Gothic", conFontSize2, FontStyle.Bold, GraphicsUnit.Point, ((byte)(128)));
+                this.listView1.Font = new Font("MS UI Gothic", this.listView1OrgFontSize * hiritsu / 100f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(128)));
                 // Panel and form sizes also come from the values recorded in Load. For example,
                 // the form height at 150 percent is 1.5 times its height at load time.
                 this.panel1.Height = pnl1OrgHeight * hiritsu / 100;
@@ -432,13 +430,11 @@ namespace メールのみ.Forms
                     AddressDataItem adi = listView1.SelectedItems[0] as AddressDataItem;
                     if (adi != null)
                     {
-                        frmUpdateAddress frmMail = new frmUpdateAddress(this.frmmailonly_, adi.Address.Name, adi.Address.Email);
-                        frmMail.ShowDialog();
+                        frmUpdateAddress frmUpdate = new frmUpdateAddress(this.frmmailonly_, adi.Address.Name, adi.Address.Email);
+                        frmUpdate.ShowDialog();
                         // The outcome is read from frmUpdateAddress.Result, not from the value
                         // ShowDialog returns.
-                        DialogResult dr = frmMail.Result;
-
-                        if (dr == DialogResult.OK)
+                        if (frmUpdate.Result == DialogResult.OK)
                         {
                             // メールアドレスを更新します。
                             using (var context = new DAOContext(AccessConstring.conString))
@@ -447,7 +443,7 @@ namespace メールのみ.Forms
                                 var dao = new DAOLayer.AddressDAO(context);
                                 // Updates by the row ID kept in the item, so a changed name or
                                 // address still hits the same row.
-                                dao.Update(adi.Address.ID, frmMail.EMail, frmMail.Name);
+                                dao.Update(adi.Address.ID, frmUpdate.EMail, frmUpdate.Name);
                                 context.CloseConnection();
                             }
 
@@ -625,14 +621,14 @@ namespace メールのみ.Forms
             settingsSingleton.setValue("KeyFrmAddressTop", this.Top);
             settingsSingleton.setValue("KeyFrmAddressLeft", this.Left);
 
-            int jbairitsu = 0;
-            int.TryParse(this.tbxWheel.Text, out jbairitsu);
+            int hiritsu = 0;
+            int.TryParse(this.tbxWheel.Text, out hiritsu);
 
             // A ratio outside 5..1000, or text that does not parse, is not saved, so the
             // previously stored value stays.
-            if (!(jbairitsu < 5 || 1000 < jbairitsu))
+            if (!(hiritsu < 5 || 1000 < hiritsu))
             {
-                settingsSingleton.setValue("KeyFrmAddressRatio", jbairitsu);
+                settingsSingleton.setValue("KeyFrmAddressRatio", hiritsu);
             }
         }
         #endregion

@@ -12,7 +12,7 @@ namespace メールのみ.Forms
     {
         private frmMailOnly frmMailOnly;
         private frmMailOnly.EmailData emailData;
-        private int pnl1OrgHeight;
+        private int pnlHeaderOrgHeight;
         private int frmOrgHeight;
         private int frmOrgWidth;
 
@@ -57,13 +57,13 @@ namespace メールのみ.Forms
             //設定を保存する
             波佐見弁利v2.DAOs.settingsSingleton.setValue("KeyFrmMailFormTop", this.Top);
             波佐見弁利v2.DAOs.settingsSingleton.setValue("KeyFrmMailFormLeft", this.Left);
-            int a = 0;
+            int ratio = 0;
             // Text that does not parse leaves 0, which is outside 5..1000, so the previously saved
             // ratio stays.
-            int.TryParse(tbxWheel.Text, out a);
-            if (a >= 5 && a <= 1000)
+            int.TryParse(tbxWheel.Text, out ratio);
+            if (ratio >= 5 && ratio <= 1000)
             {
-                波佐見弁利v2.DAOs.settingsSingleton.setValue("KeyFrmMailFormRatio", a);
+                波佐見弁利v2.DAOs.settingsSingleton.setValue("KeyFrmMailFormRatio", ratio);
             }
         }
 
@@ -267,8 +267,7 @@ namespace メールのみ.Forms
                     // 889, and a font of 14.25 becomes 21.375.
                     ctl.pHeight = ctl.OrgHeight * ratio / 100;
                     ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                    float onePoint = (float)ctl.OrgFontsize * ratio / 100F;
-                    ctl.pFontSize = onePoint;
+                    ctl.pFontSize = ctl.OrgFontsize * ratio / 100F;
 
                     ctl.pTop = ctl.OrgTop * ratio / 100;
                     ctl.pLeft = ctl.OrgLeft * ratio / 100;
@@ -280,8 +279,7 @@ namespace メールのみ.Forms
                 {
                     ctl.pHeight = ctl.OrgHeight * ratio / 100;
                     ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                    float onePoint = (float)ctl.OrgFontsize * ratio / 100F;
-                    ctl.pFontSize = onePoint;
+                    ctl.pFontSize = ctl.OrgFontsize * ratio / 100F;
 
                     ctl.pTop = ctl.OrgTop * ratio / 100;
                     ctl.pLeft = ctl.OrgLeft * ratio / 100;
@@ -293,8 +291,7 @@ namespace メールのみ.Forms
                 {
                     ctl.pHeight = ctl.OrgHeight * ratio / 100;
                     ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                    float onePoint = (float)ctl.OrgFontsize * ratio / 100F;
-                    ctl.pFontSize = onePoint;
+                    ctl.pFontSize = ctl.OrgFontsize * ratio / 100F;
 
                     ctl.pTop = ctl.OrgTop * ratio / 100;
                     ctl.pLeft = ctl.OrgLeft * ratio / 100;
@@ -306,15 +303,13 @@ namespace メールのみ.Forms
                 {
                     ctl.pHeight = ctl.OrgHeight * ratio / 100;
                     ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                    float onePoint = (float)ctl.OrgFontsize * ratio / 100F;
-                    ctl.pFontSize = onePoint;
+                    ctl.pFontSize = ctl.OrgFontsize * ratio / 100F;
 
                     ctl.pTop = ctl.OrgTop * ratio / 100;
                     ctl.pLeft = ctl.OrgLeft * ratio / 100;
                 });
 
-            // pnl1OrgHeight holds the unscaled height of pnlHeader, not of panel1.
-            pnlHeader.Height = pnl1OrgHeight * ratio / 100;
+            pnlHeader.Height = pnlHeaderOrgHeight * ratio / 100;
             this.Height = frmOrgHeight * ratio / 100;
             this.Width = frmOrgWidth * ratio / 100;
 
@@ -389,15 +384,15 @@ namespace メールのみ.Forms
 
             // These are taken before ChangeViewRatio runs, so every zoom scales from the unscaled
             // layout and repeated zooms do not compound.
-            pnl1OrgHeight = pnlHeader.Height;
+            pnlHeaderOrgHeight = pnlHeader.Height;
             frmOrgHeight = this.Height;
             frmOrgWidth = this.Width;
 
-            int a = 0;
-            int.TryParse(tbxWheel.Text, out a);
-            if (a >= 5 && a <= 1000)
+            int ratio = 0;
+            int.TryParse(tbxWheel.Text, out ratio);
+            if (ratio >= 5 && ratio <= 1000)
             {
-                ChangeViewRatio(a);
+                ChangeViewRatio(ratio);
             }
         }
 

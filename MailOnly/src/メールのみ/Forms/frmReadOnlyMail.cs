@@ -15,9 +15,9 @@ namespace メールのみ.Forms
         private frmMailOnly frmMailOnly;
         private frmMailOnly.EmailData emailData;
         #region リサイズ用の初期値記憶
-        int pnl1OrgHeight, // Form1のScroll可能なPanel1の初期Height
-            frmOrgHeight, // Form1の初期Height
-            frmOrgWidth; // Form1の初期Width
+        int pnlHeaderOrgHeight, // pnlHeaderの初期Height
+            frmOrgHeight, // フォームの初期Height
+            frmOrgWidth; // フォームの初期Width
         #endregion
         public frmReadOnlyMail(frmMailOnly frmmailonly)
         {
@@ -26,23 +26,23 @@ namespace メールのみ.Forms
         }
         private void LoadSize()
         {
-            int t;
-            settingsSingleton.getValue("KeyFrmReadOnlyMailTop", out t);
+            int value;
+            settingsSingleton.getValue("KeyFrmReadOnlyMailTop", out value);
             // Only positive coordinates are restored, so a stored 0 or a negative value keeps the
             // default position.
-            if (t > 0)
+            if (value > 0)
             {
-                this.Top = t;
+                this.Top = value;
             }
-            settingsSingleton.getValue("KeyFrmReadOnlyMailLeft", out t);
-            if (t > 0)
+            settingsSingleton.getValue("KeyFrmReadOnlyMailLeft", out value);
+            if (value > 0)
             {
-                this.Left = t;
+                this.Left = value;
             }
-            settingsSingleton.getValue("KeyFrmReadOnlyMailWindowsRatio", out t);
-            if (t >= 5 && t <= 1000)
+            settingsSingleton.getValue("KeyFrmReadOnlyMailWindowsRatio", out value);
+            if (value >= 5 && value <= 1000)
             {
-                tbxWheel.Text = t.ToString();
+                tbxWheel.Text = value.ToString();
             }
         }
         private void SaveSize()
@@ -142,17 +142,17 @@ namespace メールのみ.Forms
         /// <returns></returns>
         private string StripName(string address)
         {
-            string adr = "";
+            string name = "";
             try
             {
                 Regex regex = new Regex("<[^>]*>");
-                adr = regex.Replace(address, "").Trim();
+                name = regex.Replace(address, "").Trim();
             }
             catch (Exception ex)
             {
-                adr = address;
+                name = address;
             }
-            return adr;
+            return name;
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -197,8 +197,7 @@ namespace メールのみ.Forms
                 // stays a float: 14.25 at 150 gives 21.375.
                 c.pHeight = (c.OrgHeight * ratio / 100);
                 c.pWidth = c.OrgWidth * ratio / 100;
-                float fnt = (float)c.OrgFontsize * ratio / 100;
-                c.pFontSize = fnt;
+                c.pFontSize = c.OrgFontsize * ratio / 100;
                 c.pTop = (c.OrgTop * ratio / 100);
                 c.pLeft = c.OrgLeft * ratio / 100;
             }
@@ -206,8 +205,7 @@ namespace メールのみ.Forms
             {
                 c.pHeight = (c.OrgHeight * ratio / 100);
                 c.pWidth = c.OrgWidth * ratio / 100;
-                float fnt = (float)c.OrgFontsize * ratio / 100;
-                c.pFontSize = fnt;
+                c.pFontSize = c.OrgFontsize * ratio / 100;
                 c.pTop = (c.OrgTop * ratio / 100);
                 c.pLeft = c.OrgLeft * ratio / 100;
             }
@@ -215,8 +213,7 @@ namespace メールのみ.Forms
             {
                 c.pHeight = (c.OrgHeight * ratio / 100);
                 c.pWidth = c.OrgWidth * ratio / 100;
-                float fnt = (float)c.OrgFontsize * ratio / 100;
-                c.pFontSize = fnt;
+                c.pFontSize = c.OrgFontsize * ratio / 100;
                 c.pTop = (c.OrgTop * ratio / 100);
                 c.pLeft = c.OrgLeft * ratio / 100;
             }
@@ -224,15 +221,14 @@ namespace メールのみ.Forms
             {
                 c.pHeight = (c.OrgHeight * ratio / 100);
                 c.pWidth = c.OrgWidth * ratio / 100;
-                float fnt = (float)c.OrgFontsize * ratio / 100;
-                c.pFontSize = fnt;
+                c.pFontSize = c.OrgFontsize * ratio / 100;
                 c.pTop = (c.OrgTop * ratio / 100);
                 c.pLeft = c.OrgLeft * ratio / 100;
             }
 
             // pnlContent2 fills the rest, so only the header panel and the window need explicit
             // sizes.
-            pnlHeader.Height = pnl1OrgHeight * ratio / 100;
+            pnlHeader.Height = pnlHeaderOrgHeight * ratio / 100;
             this.Height = frmOrgHeight * ratio / 100;
             this.Width = frmOrgWidth * ratio / 100;
 
@@ -287,7 +283,7 @@ namespace メールのみ.Forms
 
             // Captured before the ChangeViewRatio call below, which derives the window size from
             // these values.
-            pnl1OrgHeight = pnlHeader.Height;
+            pnlHeaderOrgHeight = pnlHeader.Height;
             frmOrgHeight = this.Height;
             frmOrgWidth = this.Width;
             //e-mail画面大きさを設定倍率に合わせて

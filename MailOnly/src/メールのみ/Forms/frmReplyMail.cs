@@ -15,7 +15,7 @@ namespace メールのみ.Forms
 
         frmMailOnly.EmailData emailData;
 
-        int pnl1OrgHeight;
+        int pnlHeaderOrgHeight;
         int pnlContentOrgHeight;
         int frmOrgHeight;
         int frmOrgWidth;
@@ -53,44 +53,44 @@ namespace メールのみ.Forms
         private void btnSend_Click(object sender, EventArgs e)
         {
 
-            DAOLayer.MyMailAccountDAO.MyAccount mma = null;
+            DAOLayer.MyMailAccountDAO.MyAccount account = null;
 
             using (SYMEDOR.DAOs.DAOContext dc = new SYMEDOR.DAOs.DAOContext(東彼コミュメールアプリ.Classes.AccessConstring.conString))
             {
                 dc.OpenConnection();
-                DAOLayer.MyMailAccountDAO mmad = new DAOLayer.MyMailAccountDAO(dc);
-                mmad.selectAccount(out mma);
+                DAOLayer.MyMailAccountDAO accountDao = new DAOLayer.MyMailAccountDAO(dc);
+                accountDao.selectAccount(out account);
                 dc.CloseConnection();
             }
 
             // When no account is stored, nothing is sent and no message is shown.
-            if (mma == null)
+            if (account == null)
             {
                 return;
             }
-            bool sMTPAuth = mma.IsSMTPAuth;
-            TKMP.Writer.MailWriter MailWriter = new TKMP.Writer.MailWriter();
-            MailWriter.Headers.Add("From", tbxFrom.Text);
+            bool isSmtpAuth = account.IsSMTPAuth;
+            TKMP.Writer.MailWriter writer = new TKMP.Writer.MailWriter();
+            writer.Headers.Add("From", tbxFrom.Text);
             // The envelope recipient gets only the bare address, while the To header keeps the
             // display form, for example "\"Name\" <a@b>".
-            MailWriter.ToAddressList.Add(StripAddress(tbxTo.Text));
-            MailWriter.Headers.Add("To", tbxTo.Text);
-            MailWriter.Headers.Add("Subject", tbxTitle.Text);
-            MailWriter.MainPart = new TKMP.Writer.TextPart(tbxContent.Text);
+            writer.ToAddressList.Add(StripAddress(tbxTo.Text));
+            writer.Headers.Add("To", tbxTo.Text);
+            writer.Headers.Add("Subject", tbxTitle.Text);
+            writer.MainPart = new TKMP.Writer.TextPart(tbxContent.Text);
             TKMP.Net.SmtpClient client = null;
             try
             {
 
-                string hostName = mma.Hostname;
-                int port = mma.SMTPPort;
+                string hostName = account.Hostname;
+                int port = account.SMTPPort;
 
                 // Only the first address the host name resolves to is used.
                 System.Net.IPAddress ipAddress = System.Net.Dns.GetHostByName(hostName).AddressList[0];
 
-                if (sMTPAuth)
+                if (isSmtpAuth)
                 {
                     //認証Ver
-                    TKMP.Net.ISmtpLogon smtpLogon = new TKMP.Net.AuthCramMd5(mma.SMTPUserID, mma.SMTPPass);
+                    TKMP.Net.ISmtpLogon smtpLogon = new TKMP.Net.AuthCramMd5(account.SMTPUserID, account.SMTPPass);
                     client = new TKMP.Net.SmtpClient(ipAddress, port, smtpLogon);
                 }
                 else
@@ -108,7 +108,7 @@ namespace メールのみ.Forms
                     return;
                 }
 
-                client.SendMail(MailWriter);
+                client.SendMail(writer);
 
                 using (SYMEDOR.DAOs.DAOContext dc = new SYMEDOR.DAOs.DAOContext(東彼コミュメールアプリ.Classes.AccessConstring.conString))
                 {
@@ -146,12 +146,12 @@ namespace メールのみ.Forms
             string ret = "";
             try
             {
-                System.Text.RegularExpressions.Regex regg = new System.Text.RegularExpressions.Regex("<([^>]*)>");
+                System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex("<([^>]*)>");
 
-                if (regg.IsMatch(address))
+                if (regex.IsMatch(address))
                 {
-                    System.Text.RegularExpressions.MatchCollection mm = regg.Matches(address);
-                    ret = mm[0].Groups[1].ToString();
+                    System.Text.RegularExpressions.MatchCollection matches = regex.Matches(address);
+                    ret = matches[0].Groups[1].ToString();
                 }
                 else
                 {
@@ -196,8 +196,7 @@ namespace メールのみ.Forms
             {
                 it.pHeight = it.OrgHeight * ratio / 100;
                 it.pWidth = it.OrgWidth * ratio / 100;
-                float tmp_sz = (float)(it.OrgFontsize * ratio) / 100F;
-                it.pFontSize = tmp_sz;
+                it.pFontSize = it.OrgFontsize * ratio / 100F;
                 it.pTop = it.OrgTop * ratio / 100;
                 it.pLeft = it.OrgLeft * ratio / 100;
             }
@@ -205,8 +204,7 @@ namespace メールのみ.Forms
             {
                 it.pHeight = it.OrgHeight * ratio / 100;
                 it.pWidth = it.OrgWidth * ratio / 100;
-                float tmp_sz = (float)(it.OrgFontsize * ratio) / 100F;
-                it.pFontSize = tmp_sz;
+                it.pFontSize = it.OrgFontsize * ratio / 100F;
                 it.pTop = it.OrgTop * ratio / 100;
                 it.pLeft = it.OrgLeft * ratio / 100;
             }
@@ -215,8 +213,7 @@ namespace メールのみ.Forms
             {
                 it.pHeight = it.OrgHeight * ratio / 100;
                 it.pWidth = it.OrgWidth * ratio / 100;
-                float tmp_sz = (float)(it.OrgFontsize * ratio) / 100F;
-                it.pFontSize = tmp_sz;
+                it.pFontSize = it.OrgFontsize * ratio / 100F;
                 it.pTop = it.OrgTop * ratio / 100;
                 it.pLeft = it.OrgLeft * ratio / 100;
             }
@@ -224,17 +221,16 @@ namespace メールのみ.Forms
             {
                 it.pHeight = it.OrgHeight * ratio / 100;
                 it.pWidth = it.OrgWidth * ratio / 100;
-                float tmp_sz = (float)(it.OrgFontsize * ratio) / 100F;
-                it.pFontSize = tmp_sz;
+                it.pFontSize = it.OrgFontsize * ratio / 100F;
                 it.pTop = it.OrgTop * ratio / 100;
                 it.pLeft = it.OrgLeft * ratio / 100;
             }
 
             // Only the header height is set. pnlContent is docked to fill the rest of the form.
-            pnlHeader.Height = (int)(pnl1OrgHeight * ratio) / 100;
+            pnlHeader.Height = pnlHeaderOrgHeight * ratio / 100;
 
-            this.Height = (int)(frmOrgHeight * ratio) / 100;
-            this.Width = (int)(frmOrgWidth * ratio) / 100;
+            this.Height = frmOrgHeight * ratio / 100;
+            this.Width = frmOrgWidth * ratio / 100;
 
             Resize_Form();
 
@@ -299,7 +295,7 @@ namespace メールのみ.Forms
             btnWheel.TextBoxForWheel = tbxWheel;
             btnWheel.OnMouseWheelHook += ChangeViewRatio;
 
-            pnl1OrgHeight = pnlHeader.Height;
+            pnlHeaderOrgHeight = pnlHeader.Height;
             pnlContentOrgHeight = pnlContent.Height;
             frmOrgHeight = this.Height;
             frmOrgWidth = this.Width;
@@ -429,23 +425,23 @@ namespace メールのみ.Forms
 
         private void LoadSize()
         {
-            int m = 0;
-            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmReplyMailTop", out m);
+            int value = 0;
+            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmReplyMailTop", out value);
             // Positions of 0 or less are treated as not saved, and the designer position is kept.
-            if (m > 0)
+            if (value > 0)
             {
-                this.Top = m;
+                this.Top = value;
             }
-            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmReplyMailLeft", out m);
-            if (m > 0)
+            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmReplyMailLeft", out value);
+            if (value > 0)
             {
-                this.Left = m;
+                this.Left = value;
             }
 
-            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmReplyMailRatio", out m);
-            if (m >= 5 && m <= 1000)
+            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmReplyMailRatio", out value);
+            if (value >= 5 && value <= 1000)
             {
-                tbxWheel.Text = m.ToString();
+                tbxWheel.Text = value.ToString();
             }
         }
         private void SaveSize()
@@ -453,13 +449,13 @@ namespace メールのみ.Forms
             波佐見弁利v2.DAOs.settingsSingleton.setValue("KeyFrmReplyMailTop", this.Top);
             波佐見弁利v2.DAOs.settingsSingleton.setValue("KeyFrmReplyMailLeft", this.Left);
 
-            int r = 0;
-            int.TryParse(tbxWheel.Text, out r);
+            int ratio = 0;
+            int.TryParse(tbxWheel.Text, out ratio);
 
             // A ratio outside 5..1000 is not saved, so the previously stored value stays.
-            if (r >= 5 && r <= 1000)
+            if (ratio >= 5 && ratio <= 1000)
             {
-                波佐見弁利v2.DAOs.settingsSingleton.setValue("KeyFrmReplyMailRatio", r);
+                波佐見弁利v2.DAOs.settingsSingleton.setValue("KeyFrmReplyMailRatio", ratio);
             }
         }
 

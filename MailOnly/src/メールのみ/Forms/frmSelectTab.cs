@@ -52,8 +52,7 @@ namespace メールのみ.Forms
             {
                 ctl.pHeight = ctl.OrgHeight * ratio / 100;
                 ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                float fontsize = (float)ctl.OrgFontsize * ratio / 100;
-                ctl.pFontSize = fontsize;
+                ctl.pFontSize = ctl.OrgFontsize * ratio / 100;
                 ctl.pTop = ctl.OrgTop * ratio / 100;
                 ctl.pLeft = ctl.OrgLeft * ratio / 100;
             }
@@ -64,8 +63,7 @@ namespace メールのみ.Forms
                 {
                     ctl.pHeight = ctl.OrgHeight * ratio / 100;
                     ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                    float fontsize = (float)ctl.OrgFontsize * ratio / 100;
-                    ctl.pFontSize = fontsize;
+                    ctl.pFontSize = ctl.OrgFontsize * ratio / 100;
                     ctl.pTop = ctl.OrgTop * ratio / 100;
                     ctl.pLeft = ctl.OrgLeft * ratio / 100;
 
@@ -128,11 +126,11 @@ namespace メールのみ.Forms
                 frmOrgHeight = this.Height;
                 frmOrgWidth = this.Width;
             }
-            int val = 0;
-            int.TryParse(tbxWheel.Text, out val);
+            int ratio = 0;
+            int.TryParse(tbxWheel.Text, out ratio);
             // Accepts 5..1000, but ChangeViewRatio still clamps, so a stored 300 shows at 200.
-            if (val >= 5 && val <= 1000)
-                ChangeViewRatio(val);
+            if (ratio >= 5 && ratio <= 1000)
+                ChangeViewRatio(ratio);
             RefleshListTab();
         }
         /// <summary>
@@ -143,18 +141,18 @@ namespace メールのみ.Forms
             // Cleared first so that refreshing does not duplicate entries.
             this.listTabs.Items.Clear();
 
-            DataTable dt2 = null;
+            DataTable dt = null;
             
             using (DAOContext dao = new DAOContext(AccessConstring.conString))
             {
                 dao.OpenConnection();
 
-                tabDAO deA = new tabDAO(dao);
-                dt2 = deA.selectTabs();
+                tabDAO tabDao = new tabDAO(dao);
+                dt = tabDao.selectTabs();
 
                 dao.CloseConnection();
             }
-            foreach (DataRow tabRow in dt2.Rows)
+            foreach (DataRow tabRow in dt.Rows)
             {
                 this.listTabs.Items.Add(tabRow["tabname"].ToString());
             }
@@ -172,17 +170,17 @@ namespace メールのみ.Forms
                 {
                     dao.OpenConnection();
 
-                    tabDAO deA = new tabDAO(dao);
-                    DataTable dt2 = deA.selectTabs(selectedTabName);
+                    tabDAO tabDao = new tabDAO(dao);
+                    DataTable dt = tabDao.selectTabs(selectedTabName);
                     // Creates the folder record first if the name is unknown. The sender rule is
                     // added on every double-click.
-                    if (dt2.Rows.Count < 1)
+                    if (dt.Rows.Count < 1)
                     {
-                        deA.Insert(selectedTabName);
-                        dt2 = deA.selectTabs(selectedTabName);
+                        tabDao.Insert(selectedTabName);
+                        dt = tabDao.selectTabs(selectedTabName);
                     }
 
-                    deA.Insert(selectedTabName, this.EMailFrom);
+                    tabDao.Insert(selectedTabName, this.EMailFrom);
 
                     dao.CloseConnection();
                 }
@@ -220,32 +218,32 @@ namespace メールのみ.Forms
         /// </summary>
         private void btnNewTab_Click(object sender, EventArgs e)
         {
-            InputForm frm2 = new InputForm("新規の振り分け先を入力してください。", "", frmmailonly_);
-            frm2.ShowDialog();
+            InputForm inputForm = new InputForm("新規の振り分け先を入力してください。", "", frmmailonly_);
+            inputForm.ShowDialog();
             // An empty result means nothing was entered; nothing is written, but the list is
             // refreshed and the dialog closed either way.
-            if (frm2.returnString != string.Empty)
+            if (inputForm.returnString != string.Empty)
             {
-                string newTabname = frm2.returnString;
+                string newTabname = inputForm.returnString;
 
                 using (DAOContext dao = new DAOContext(AccessConstring.conString))
                 {
                     dao.OpenConnection();
 
-                    tabDAO deA = new tabDAO(dao);
-                    DataTable dt2 = deA.selectTabs(newTabname);
-                    if (dt2.Rows.Count < 1)
+                    tabDAO tabDao = new tabDAO(dao);
+                    DataTable dt = tabDao.selectTabs(newTabname);
+                    if (dt.Rows.Count < 1)
                     {
-                        deA.Insert(newTabname);
-                        dt2 = deA.selectTabs(newTabname);
+                        tabDao.Insert(newTabname);
+                        dt = tabDao.selectTabs(newTabname);
                     }
 
-                    deA.Insert(newTabname, this.EMailFrom);
+                    tabDao.Insert(newTabname, this.EMailFrom);
 
                     dao.CloseConnection();
                 }
             }
-            frm2.Dispose();
+            inputForm.Dispose();
             this.RefleshListTab();
             this.Close();
         }

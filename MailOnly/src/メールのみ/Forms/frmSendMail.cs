@@ -26,7 +26,7 @@ namespace メールのみ.Forms
         frm50_4_form frm50_4_form_ = null;
         MyMailAccountDAO.MyAccount account = null;
 
-        int pnl1OrgHeight = 0;
+        int pnlHeaderOrgHeight = 0;
         int frmOrgHeight = 0;
         int frmOrgWidth = 0;
 
@@ -80,7 +80,7 @@ namespace メールのみ.Forms
                 if (account == null)
                     return;
 
-                bool isSmTPAuth = account.IsSMTPAuth;
+                bool isSmtpAuth = account.IsSMTPAuth;
 
                 MailWriter writer = new MailWriter();
                 writer.FromAddress = StripAddress(tbxFrom.Text);
@@ -97,7 +97,7 @@ namespace メールのみ.Forms
                 IPAddress Destination = Dns.GetHostByName(Hostname).AddressList[0];
 
                 ISmtpLogon logon = null;
-                if (isSmTPAuth)
+                if (isSmtpAuth)
                 {
                     //  SMTP認証を使う
                     logon = new AuthCramMd5(account.SMTPUserID, account.SMTPPass);
@@ -164,8 +164,8 @@ namespace メールのみ.Forms
 
                 if (reg.IsMatch(address))
                 {
-                    MatchCollection list = reg.Matches(address);
-                    ret = list[0].Groups[1].ToString();
+                    MatchCollection matches = reg.Matches(address);
+                    ret = matches[0].Groups[1].ToString();
                 }
                 else
                 {
@@ -222,8 +222,7 @@ namespace メールのみ.Forms
                 // 14.25 becomes 21.375.
                 ctl.pHeight = ctl.OrgHeight * ratio / 100;
                 ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                float f = (float)ctl.OrgFontsize * (float)ratio / 100;
-                ctl.pFontSize = f;
+                ctl.pFontSize = ctl.OrgFontsize * ratio / 100;
                 ctl.pTop = ctl.OrgTop * ratio / 100;
                 ctl.pLeft = ctl.OrgLeft * ratio / 100;
             }
@@ -231,8 +230,7 @@ namespace メールのみ.Forms
             {
                 ctl.pHeight = ctl.OrgHeight * ratio / 100;
                 ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                float f = (float)ctl.OrgFontsize * (float)ratio / 100;
-                ctl.pFontSize = f;
+                ctl.pFontSize = ctl.OrgFontsize * ratio / 100;
                 ctl.pTop = ctl.OrgTop * ratio / 100;
                 ctl.pLeft = ctl.OrgLeft * ratio / 100;
             }
@@ -242,8 +240,7 @@ namespace メールのみ.Forms
             {
                 ctl.pHeight = ctl.OrgHeight * ratio / 100;
                 ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                float f = (float)ctl.OrgFontsize * (float)ratio / 100;
-                ctl.pFontSize = f;
+                ctl.pFontSize = ctl.OrgFontsize * ratio / 100;
                 ctl.pTop = ctl.OrgTop * ratio / 100;
                 ctl.pLeft = ctl.OrgLeft * ratio / 100;
             }
@@ -251,15 +248,14 @@ namespace メールのみ.Forms
             {
                 ctl.pHeight = ctl.OrgHeight * ratio / 100;
                 ctl.pWidth = ctl.OrgWidth * ratio / 100;
-                float f = (float)ctl.OrgFontsize * (float)ratio / 100;
-                ctl.pFontSize = f;
+                ctl.pFontSize = ctl.OrgFontsize * ratio / 100;
                 ctl.pTop = ctl.OrgTop * ratio / 100;
                 ctl.pLeft = ctl.OrgLeft * ratio / 100;
             }
 
             // Only the header panel height is scaled here. pnlContent fills whatever space
             // remains.
-            pnlHeader.Height = pnl1OrgHeight * ratio / 100;
+            pnlHeader.Height = pnlHeaderOrgHeight * ratio / 100;
 
             this.Height = frmOrgHeight * ratio / 100;
             this.Width = frmOrgWidth * ratio / 100;
@@ -320,7 +316,7 @@ namespace メールのみ.Forms
             //ホイール付きボタンの動きを購読
             btnWheel.OnMouseWheelHook += ChangeViewRatio;
             //サイズ取得
-            pnl1OrgHeight = pnlHeader.Height;
+            pnlHeaderOrgHeight = pnlHeader.Height;
             // The form size is taken here, after the saved position is restored but before any
             // zoom is applied, so that it acts as the 100% baseline.
             frmOrgHeight = this.Height;
@@ -425,7 +421,7 @@ namespace メールのみ.Forms
             this.frmMailOnly_.frmAddress_.ShowDialog();
             if (this.frmMailOnly_.frmAddress_.dialogRetAddressData != null)
             {
-                frmAddress.AddressData ad = this.frmMailOnly_.frmAddress_.dialogRetAddressData as frmAddress.AddressData;
+                frmAddress.AddressData ad = this.frmMailOnly_.frmAddress_.dialogRetAddressData;
 
                 // When Name equals Email, only the bare address is used. Otherwise the name is
                 // quoted in front of the address.
@@ -446,15 +442,15 @@ namespace メールのみ.Forms
         /// </summary>
         private void LoadSize()
         {
-            int Top = 0;
-            settingsSingleton.getValue("KeyFrmSendMailTop", out Top);
+            int top = 0;
+            settingsSingleton.getValue("KeyFrmSendMailTop", out top);
             // Only positive values are applied. Zero or a negative saved position leaves the
             // designer location in place.
-            if (Top > 0) { this.Top = Top; }
+            if (top > 0) { this.Top = top; }
 
-            int Left = 0;
-            settingsSingleton.getValue("KeyFrmSendMailLeft", out Left);
-            if (Left > 0) { this.Left = Left; }
+            int left = 0;
+            settingsSingleton.getValue("KeyFrmSendMailLeft", out left);
+            if (left > 0) { this.Left = left; }
 
             int ratio = 0;
             settingsSingleton.getValue("KeyFrmSendMailRatio", out ratio);

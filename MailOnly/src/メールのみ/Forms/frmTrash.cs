@@ -95,13 +95,12 @@ namespace メールのみ.Forms
                 ctrl.pHeight = ctrl.OrgHeight * ratio / 100;
                 ctrl.pWidth = ctrl.OrgWidth * ratio / 100;
                 // Float math keeps the fraction. 14.25pt at 150% is 21.375pt.
-                float fontSize = (float)(ctrl.OrgFontsize * ratio) / 100f;
-                ctrl.pFontSize = fontSize;
+                ctrl.pFontSize = ctrl.OrgFontsize * ratio / 100f;
 
                 ctrl.pTop = ctrl.OrgTop * ratio / 100;
                 ctrl.pLeft = ctrl.OrgLeft * ratio / 100;
             }
-            float listView1FontSize = (float)(listView1OrgFontSize * ratio) / 100f;
+            float listView1FontSize = listView1OrgFontSize * ratio / 100f;
             // Same face, bold style and charset 128 as the designer font, so only the size follows
             // the zoom.
             listView1.Font = new System.Drawing.Font("MS UI Gothic", listView1FontSize,
@@ -220,10 +219,10 @@ namespace メールのみ.Forms
                     emailData.title = dr["件名"].ToString();
                     emailData.content = dr["本文"].ToString();
                     emailData.jyushindate = dr["受信日時"].ToString();
-                    int count = 0;
+                    int id = 0;
                     // An ID that does not parse becomes 0.
-                    int.TryParse(dr["ID"].ToString(), out count);
-                    emailData.ID = count;
+                    int.TryParse(dr["ID"].ToString(), out id);
+                    emailData.ID = id;
 
                     this.listView1.Items.Add(new frmMailOnly.EmailDataItem(emailData));
                 }
@@ -284,10 +283,10 @@ namespace メールのみ.Forms
             // If Delete throws, earlier deletions stay and no message or refresh follows.
             foreach (ListViewItem lvi in this.listView1.SelectedItems)
             {
-                var melo2Item = lvi as frmMailOnly.EmailDataItem;
-                if (melo2Item != null)
+                var emailDataItem = lvi as frmMailOnly.EmailDataItem;
+                if (emailDataItem != null)
                 {
-                    var emailData = melo2Item.Email;
+                    var emailData = emailDataItem.Email;
                     if (emailData != null)
                     {
 
@@ -334,13 +333,13 @@ namespace メールのみ.Forms
             }
 
             // Counts restored mails under the same rules as the delete loop.
-            int deleteCount = 0;
+            int restoreCount = 0;
             foreach (ListViewItem lvi in this.listView1.SelectedItems)
             {
-                var melo2Item = lvi as frmMailOnly.EmailDataItem;
-                if (melo2Item != null)
+                var emailDataItem = lvi as frmMailOnly.EmailDataItem;
+                if (emailDataItem != null)
                 {
-                    var emailData = melo2Item.Email;
+                    var emailData = emailDataItem.Email;
                     if (emailData != null)
                     {
 
@@ -351,7 +350,7 @@ namespace メールのみ.Forms
 
                             emailDao.UpdateAsUnDelete(emailData.ID);
 
-                            deleteCount++;
+                            restoreCount++;
 
                             context.CloseConnection();
                         }
@@ -360,7 +359,7 @@ namespace メールのみ.Forms
                 }
             }
 
-            MessageBox.Show("メールを" + " " + deleteCount.ToString() + "件" + " " + "元に戻しました。");
+            MessageBox.Show("メールを" + " " + restoreCount.ToString() + "件" + " " + "元に戻しました。");
             refleshTrashMail();
             frmMailOnly_.refleshMailData();
         }
@@ -377,10 +376,10 @@ namespace メールのみ.Forms
             {
                 // Reuses the frmReadOnlyMail_ instance held by the main form instead of opening a
                 // new window.
-                var melo2Item = this.listView1.SelectedItems[0] as frmMailOnly.EmailDataItem;
-                if (melo2Item != null)
+                var emailDataItem = this.listView1.SelectedItems[0] as frmMailOnly.EmailDataItem;
+                if (emailDataItem != null)
                 {
-                    var emailData = melo2Item.Email;
+                    var emailData = emailDataItem.Email;
 
                     frmMailOnly_.frmReadOnlyMail_.setData(emailData);
                     frmMailOnly_.frmReadOnlyMail_.Show();
@@ -403,25 +402,25 @@ namespace メールのみ.Forms
         /// </summary>
         private void LoadSize()
         {
-            int k = 0;
-            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmTrashTop", out k);
+            int value = 0;
+            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmTrashTop", out value);
             // Only positive values are applied, so a stored Top or Left of 0 or below leaves the
-            // designer position. Each getValue call assigns k afresh through out.
-            if (k > 0)
+            // designer position. Each getValue call assigns value afresh through its out parameter.
+            if (value > 0)
             {
-                this.Top = k;
+                this.Top = value;
             }
 
-            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmTrashLeft", out k);
-            if (k > 0)
+            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmTrashLeft", out value);
+            if (value > 0)
             {
-                this.Left = k;
+                this.Left = value;
             }
 
-            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmTrashRatio", out k);
-            if (k >= 5 && k <= 1000)
+            波佐見弁利v2.DAOs.settingsSingleton.getValue("KeyFrmTrashRatio", out value);
+            if (value >= 5 && value <= 1000)
             {
-                this.tbxWheel.Text = k.ToString();
+                this.tbxWheel.Text = value.ToString();
             }
         }
 

@@ -152,24 +152,24 @@ namespace メールのみ.Forms
         /// </summary>
         private void LoadSize()
         {
-            Int32 cache = 0;
+            Int32 storedValue = 0;
 
-            settingsSingleton.getValue("KeyFrmUpdateAddressTop", out cache);
-            if (cache > 0)
+            settingsSingleton.getValue("KeyFrmUpdateAddressTop", out storedValue);
+            if (storedValue > 0)
             {
-                this.Top = cache;
+                this.Top = storedValue;
             }
 
-            settingsSingleton.getValue("KeyFrmUpdateAddressLeft", out cache);
-            if (cache > 0)
+            settingsSingleton.getValue("KeyFrmUpdateAddressLeft", out storedValue);
+            if (storedValue > 0)
             {
-                this.Left = cache;
+                this.Left = storedValue;
             }
 
-            settingsSingleton.getValue("KeyFrmUpdateAddressRatio", out cache);
-            if (cache >= 5 && cache <= 1000)
+            settingsSingleton.getValue("KeyFrmUpdateAddressRatio", out storedValue);
+            if (storedValue >= 5 && storedValue <= 1000)
             {
-                this.tbxWheel.Text = cache.ToString();
+                this.tbxWheel.Text = storedValue.ToString();
             }
         }
 
