@@ -73,8 +73,8 @@ namespace JetStub
                 return statement;
             }
             string table = counter.Groups[1].Value, column = counter.Groups[2].Value;
-            int type = counter.Groups[3].Index;
-            return statement.Substring(0, type) + "INT" + statement.Substring(type + 7)
+            Group type = counter.Groups[3];
+            return statement.Substring(0, type.Index) + "INT" + statement.Substring(type.Index + type.Length)
                 + ";\nCREATE TRIGGER " + table + "_" + column + " AFTER INSERT ON " + table + " WHEN NEW." + column + " IS NULL BEGIN UPDATE "
                 + table + " SET " + column + " = NEW.rowid WHERE rowid = NEW.rowid; END";
         }
