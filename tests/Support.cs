@@ -92,10 +92,15 @@ namespace Tests
             dialog.DialogResult = DialogResult.OK;
         }
 
-        /// <summary>Types the path into a file dialog and presses its Save or Open button.</summary>
+        /// <summary>
+        /// Goes to the path's folder in a file dialog, types the path and presses its Save or Open
+        /// button. (Mono's dialog wants the folder it shows to exist, and it first shows the
+        /// desktop, which a machine may lack.)
+        /// </summary>
         protected static void ChooseFile(Form dialog, string path)
         {
             var fileDialog = Get<FileDialog>(dialog, "owner");
+            Call(Get<object>(fileDialog, "mwfFileView"), "ChangeDirectory", null, Path.GetDirectoryName(path), Get<string>(fileDialog, "CustomFilter"));
             Get<ComboBox>(fileDialog, "fileNameComboBox").Text = path;
             Get<Button>(fileDialog, "openSaveButton").PerformClick();
         }
