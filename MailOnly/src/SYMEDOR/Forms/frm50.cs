@@ -863,40 +863,37 @@ namespace SYMEDOR.Forms
             }
         }
 
-        private void btnUp_Click(object sender, EventArgs e)
+        /// <summary>
+        /// Sends the key to the text control, which gets the focus first, since SendKeys types
+        /// into the focused window. With no text control, nothing happens.
+        /// </summary>
+        protected void SendKeyToTextControl(string keys)
         {
             if (this.textControl != null)
             {
                 this.textControl.Focus();
-                SendKeys.SendWait("{UP}");
+                SendKeys.SendWait(keys);
             }
+        }
+
+        private void btnUp_Click(object sender, EventArgs e)
+        {
+            SendKeyToTextControl("{UP}");
         }
 
         private void btnLeft_Click(object sender, EventArgs e)
         {
-            if (this.textControl != null)
-            {
-                this.textControl.Focus();
-                SendKeys.SendWait("{LEFT}");
-            }
+            SendKeyToTextControl("{LEFT}");
         }
 
         private void btnRight_Click(object sender, EventArgs e)
         {
-            if (this.textControl != null)
-            {
-                this.textControl.Focus();
-                SendKeys.SendWait("{RIGHT}");
-            }
+            SendKeyToTextControl("{RIGHT}");
         }
 
         private void btnDown_Click(object sender, EventArgs e)
         {
-            if (this.textControl != null)
-            {
-                this.textControl.Focus();
-                SendKeys.SendWait("{DOWN}");
-            }
+            SendKeyToTextControl("{DOWN}");
         }
 
         /// <summary>

@@ -59,11 +59,7 @@ namespace SYMEDOR.Forms
 
         protected override void btnEnter_Click(object sender, EventArgs e)
         {
-            if (textControl != null)
-            {
-                textControl.Focus(); 
-                SendKeys.SendWait("{ENTER}");
-            }
+            SendKeyToTextControl("{ENTER}");
         }
 
         protected override void btn1MojiDelete_Click(object sender, EventArgs e)
@@ -83,12 +79,7 @@ namespace SYMEDOR.Forms
 
         private void DecrementText4Form()
         {
-            // SendKeys types into the focused window, so focus must move first.
-            if (textControl != null)
-            {
-                textControl.Focus();
-                SendKeys.SendWait("{BS}");
-            }
+            SendKeyToTextControl("{BS}");
         }
 
         protected void btnClose_Click(object sender, EventArgs e)
